@@ -1,0 +1,250 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using CalculatorCoreModule;
+using System.IO;
+
+namespace CalculatorGUI
+{
+    public partial class InterpForm : Form
+    {
+        bool ready;
+        public Inter it2;
+        public Diagram d1;
+        public Diagram d2;
+
+        int n;
+
+        public InterpForm()
+        {
+            InitializeComponent();
+            ready = false;
+			Localization.ApplyLocalization(this, "CalculatorGUI.Resources.UI", typeof(InterpForm).Assembly);			
+        }
+
+        public void SetData()
+        {
+            try
+            {
+                n = int.Parse(this.tbN.Text);
+                Calculator.InterpN = n;
+                // The grid keeps a blank row for new entries at the bottom, so it is not counted
+                // as a point.
+                int N = gFunc.Rows.Count-1;
+                // At least two points and a positive degree are required. Otherwise nothing
+                // changes and ready keeps its previous value.
+                if (N <= 1 || n <= 0)
+                    return;
+                Calculator.it = new Inter(N);
+                for (int i = 0; i < N; i++)
+                {
+                    // Cells are cast to string before parsing, so a blank or badly formatted cell
+                    // throws. The error is caught below and ready is not set.
+                    Calculator.it.x[i] = double.Parse((string)(gFunc.Rows[i].Cells[0].Value));
+                    Calculator.it.y[i] = double.Parse((string)(gFunc.Rows[i].Cells[1].Value));
+                }
+                // The diagrams use the extremes of the data points as axis bounds. The fitted
+                // curve between points may go outside them.
+                float m1 = (float)Calculator.it.x.Max();
+                float m2 = (float)Calculator.it.x.Min();
+                float m3 = (float)Calculator.it.y.Max();
+                float m4 = (float)Calculator.it.y.Min();
+                d1 = new Diagram(m1, m3, DiagramStyle.POINTS);
+                d1.CurrentPen = new System.Drawing.Pen(System.Drawing.Color.Black);
+                d1.MinX = m2;
+                d1.MinY = m4;
+                d2 = new Diagram(m1, m3, DiagramStyle.POLYGON);
+                d2.CurrentPen = new System.Drawing.Pen(System.Drawing.Color.Red);
+                d2.MinX = m2;
+                d2.MinY = m4;
+                for (int i = 0; i < N; i++)
+                {
+                    d1.AddPoint((float)Calculator.it.x[i], (float)Calculator.it.y[i]);
+                }
+                // The curve is sampled at a fixed step in x units. For example, x from 0 to 10
+                // gives 200 samples, whatever the scale of the data.
+                float jstep = 0.05f;
+                for (float j = m2; j < m1; j += jstep)
+                {
+                    d2.AddPoint((float)j, (float)Calculator.it.Interpol(j, n));
+                }
+                // The flag is set last, so painting and the second tab only use data that loaded
+                // completely.
+                ready = true;
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(this, e.Message, RES.Messages_Error);
+            }
+        }
+        
+        public void Run()
+        {
+            try
+            {
+                double x = 0;
+                // Nothing happens until the table has been set with the button on the first tab.
+                if (!ready)
+                    return;
+                x = double.Parse(this.tbX1.Text);
+                double a = Calculator.it.Interpol(x, n);
+                double d = Calculator.it.Proizv(x, n);
+                this.tbY1.Text = a.ToString();
+                this.tbP.Text = d.ToString();
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message);
+            }
+        }
+
+        private void bSetFunc_Click(object sender, EventArgs e)
+        {
+            SetData();
+            // Invalidating and then updating makes the panel repaint straight away with the new
+            // diagrams.
+            this.panel1.Invalidate();
+            this.panel1.Update();
+            this.Update();
+        }
+
+        private void tabPage2_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void tbIp_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+        }
+
+        private void panel1_Paint(object sender, PaintEventArgs e)
+        {
+            if (!ready)
+                return;
+            // Calculator.it is shared, so it is checked here as well as the ready flag.
+            if (Calculator.it == null)
+                return;
+            d1.Draw(e.Graphics, e.ClipRectangle);
+            d2.Draw(e.Graphics, e.ClipRectangle);
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            Run();
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                double x = 0;
+                double y;
+                int K = 0;
+                if (!ready)
+                    return;
+                x = double.Parse(this.tbA.Text);
+                // Inverse interpolation swaps the axes and fits through four neighbouring points,
+                // so at least four points are needed. The tip text on the second tab states the
+                // same limit.
+                if (Calculator.it.CountPoints < 4)
+                    return;
+                it2 = new Inter(4);
+                // Each pair of consecutive y values is checked as a bracket around the target. The
+                // last bracket that matches sets K, and the check assumes y rises between those
+                // points.
+                for (int i = 0; i < Calculator.it.CountPoints-1; i++)
+                {
+                    if (x >= Calculator.it.y[i] && x <= Calculator.it.y[i + 1])
+                        K = i;
+                }
+
+                // K stays 0 both when the first interval matches and when nothing matches. In
+                // either case the first four points are used.
+                if (K == 0)
+                {
+                    for (int i = 0; i < 4; i++)
+                    {
+                        it2.y[i] = Calculator.it.x[i];
+                        it2.x[i] = Calculator.it.y[i];
+                    }
+                }
+                else if (K >= Calculator.it.CountPoints - 2)
+                {
+                    for (int i = 0; i < 4; i++)
+                    {
+                        it2.y[i] = Calculator.it.x[Calculator.it.CountPoints - 4 + i];
+                        it2.x[i] = Calculator.it.y[Calculator.it.CountPoints - 4 + i];
+                    }
+                }
+                else
+                {
+                    // This takes the points K-1 through K+2, which places the bracketing pair in
+                    // the middle of the four.
+                    for (int i = -1; i <= 2; i++)
+                    {
+                        it2.y[i+1] = Calculator.it.x[K + i];
+                        it2.x[i+1] = Calculator.it.y[K + i];
+                    }
+                }
+
+                // Degree 2 is passed even though four swapped points are loaded.
+                y = it2.Interpol(x, 2);
+                this.tbRoot.Text = y.ToString();
+
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, RES.Messages_Error);
+            }
+        }
+
+        private void bClearTable_Click(object sender, EventArgs e)
+        {
+            gFunc.Rows.Clear();
+        }
+		
+		private void bHelp_Click(object sender, EventArgs e) {
+			Form1.ShellExecute(0, "open", @"help\processing.htm", "", "", 1);
+		}
+
+        private void bInsertText_Click(object sender, EventArgs e) {
+            formInsertText fit = new formInsertText();
+            if (fit.ShowDialog(this) == DialogResult.Cancel)
+                return;
+            try {
+                fit.GetTable(this.gFunc);
+            } catch (Exception ex) {
+                // The table is cleared when an import fails, so a partial import is never left in
+                // the grid.
+                this.gFunc.Rows.Clear();
+                MessageBox.Show(this, ex.Message, RES.Messages_Error);
+            }
+        }
+
+        private void bInsertFile_Click(object sender, EventArgs e) {
+            try {
+                OpenFileDialog openFileDialog1 = new OpenFileDialog();
+                openFileDialog1.RestoreDirectory = true;
+                openFileDialog1.Title = "Выберите файл, содержащий таблицу";
+                openFileDialog1.Filter = "Файлы *.txt; *.csv|*.txt; *.csv|Все файлы|*.*";
+                if (openFileDialog1.ShowDialog(this) != DialogResult.OK)
+                    return;
+                using (TextReader tw = new StreamReader(openFileDialog1.FileName))
+                {
+                    formInsertText.GetTable(gFunc, tw.ReadToEnd());
+                }
+            } catch (Exception ex) {
+                this.gFunc.Rows.Clear();
+                MessageBox.Show(this, ex.Message, RES.Messages_Error);
+            }
+        }
+
+        private void bClose_Click(object sender, EventArgs e) {
+            this.Close();
+        }
+    }
+}
