@@ -150,7 +150,7 @@ namespace CalculatorCoreModule
         }
 
         /// <summary>Загрузка рабочего пространства по умолчанию</summary>
-        public static void InternalWorkplace()
+        public static void LoadInitialWorkplace()
         {
             // Adds to the current lists without clearing them. Calling this after a load or a
             // second time produces duplicate names, and UnitToBase then uses the first match.
@@ -484,19 +484,5 @@ namespace CalculatorCoreModule
 	public enum Hand { LEFT, RIGHT, MIDDLE, NEXT, END, VALUE, UNIT };   
     // Типы ориентации диаграммы
     public enum DiagramStyle { POLYGON, POINTS };
-    
-    // Структуры, описывающие графическую информацию
-    public struct Vertex
-    {
-        public string name;
-        public float x, y;
-    }
 
-    public struct Line
-    {
-        public int key;
-        public double w;
-        public int v1;
-        public int v2;
-    }
 }

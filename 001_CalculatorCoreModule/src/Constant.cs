@@ -21,6 +21,13 @@ namespace CalculatorCoreModule
         public double value;
 
         /// <summary>
+        /// Конструктор для XmlSerializer
+        /// </summary>
+        public Constant()
+        {
+        }
+
+        /// <summary>
         /// Конструктор
         /// </summary>
         /// <param name="n">Имя константы</param>

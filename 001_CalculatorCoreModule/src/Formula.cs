@@ -14,6 +14,14 @@ namespace CalculatorCoreModule
 		public const char chDegree='°';
 		public const char chMinute='′';
 		public const char chSecond='″';
+
+		/// <summary>
+		/// Приведение вычислителя в начальное состояние
+		/// </summary>
+		public static void Initialize()
+		{
+			UseDegrees=false;
+		}
 		
 		/// <summary>
 		/// Проверка корректности формулы
@@ -1109,6 +1117,16 @@ namespace CalculatorCoreModule
 					for (i = 0; i < Calculator.UserFunctions.Count; i++)
 						if (Calculator.UserFunctions[i].name == f.name)
 							return Calculator.UserFunctions[i].GetValue(CountFunction(f.l, x, y), CountFunction(f.r, x, y));
+
+					// Программируемые функции (Function.Register)
+					Programming.Function pf = Programming.Function.Find(f.name);
+					if (pf != null)
+					{
+						Programming.EvaluationResult er = pf.Eval(Programming.Argument.FromXY(CountFunction(f.l, x, y), CountFunction(f.r, x, y)));
+						if (er.IsError)
+							throw new Exception(er.ErrorMessage);
+						return er.Value;
+					}
 
 					throw new Exception("Unknown function!");
 				case ElementType.VARIABLE:

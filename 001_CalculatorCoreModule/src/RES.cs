@@ -1,8 +1,9 @@
 using System.Reflection;
 using System.Resources;
+using System.Windows.Forms;
 namespace CalculatorCoreModule
 {
-  internal class RES {
+  public class RES {
     private static ResourceManager s_rm;
 
     /// <summary>
@@ -19,13 +20,31 @@ namespace CalculatorCoreModule
     /// A missing entry yields the key itself, so callers never get null and untranslated keys show
     /// up as-is.
     /// </summary>
-    internal static string Get(string resName)
+    public static string Get(string resName)
     {
-      Init();
-      string s = s_rm.GetString(resName);
+      string s = TryGet(resName);
       if(s == null)
         return resName;
       return s;
+    }
+
+    /// <summary>
+    /// null when the resource holds no such entry.
+    /// </summary>
+    public static string TryGet(string resName)
+    {
+      Init();
+      return s_rm.GetString(resName);
+    }
+
+    public static string Messages_Error
+    {
+      get { return Get("Messages_Error"); }
+    }
+
+    public static void ErrorMsg(IWin32Window owner, string resName)
+    {
+      MessageBox.Show(owner, Get(resName), Messages_Error);
     }
 
     internal static void Throw(string resName)

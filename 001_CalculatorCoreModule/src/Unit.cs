@@ -25,6 +25,13 @@ namespace CalculatorCoreModule
 		public string descr;
 
 		/// <summary>
+		/// Конструктор для XmlSerializer
+		/// </summary>
+		public Unit()
+		{
+		}
+
+		/// <summary>
 		/// Конструктор
 		/// </summary>
 		/// <param name="_CatID">Айди категории</param>
@@ -99,6 +106,13 @@ namespace CalculatorCoreModule
 		/// Название категории
 		/// </summary>
 		public string name;
+
+		/// <summary>
+		/// Конструктор для XmlSerializer
+		/// </summary>
+		public UnitCategory()
+		{
+		}
 
 		/// <summary>
 		/// Конструктор

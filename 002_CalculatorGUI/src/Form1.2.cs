@@ -242,9 +242,9 @@ namespace CalculatorGUI
 		{
 			int count = 0;
 			int errors = 0;
-			// The list is replaced by the calculator's output; count and errors are filled by
-			// reference.
-			tbExpressionList.Text = Calculator.CalculateList (text, ref count, ref errors);
+			// The list is replaced by the calculator's output; count and errors are filled as out
+			// parameters.
+			tbExpressionList.Text = Calculator.CalculateList (text, out count, out errors);
 			
 			// Zero expressions gets its own message rather than "0 processed, 0 failed".
 			if (count == 0)

@@ -2491,6 +2491,7 @@ namespace CalculatorGUI
             this.miCountExpression.Name = "miCountExpression";
             this.miCountExpression.Size = new Size(334, 26);
             this.miCountExpression.Text = "Вычислить выражение (ENTER)";
+            this.miCountExpression.Click += new EventHandler(this.bCountExpression_Click);
             // 
             // miCountList
             // 
