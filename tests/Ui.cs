@@ -69,10 +69,9 @@ namespace CalculatorTests
                     string text = Field(f, "msgbox_text") as string;
                     if (text != null)
                         messages.Add(text);
-                    if (next < answers.Length)
-                        answers[next++](f);
-                    else
-                        f.DialogResult = DialogResult.Cancel;
+                    // Posted, so the answer runs in the dialog's own message loop.
+                    Action<Form> answer = next < answers.Length ? answers[next++] : Press(DialogResult.Cancel);
+                    f.BeginInvoke(answer, f);
                 }
             };
             timer.Start();
@@ -90,13 +89,22 @@ namespace CalculatorTests
         /// <summary>
         /// Answers a file dialog with the given path.
         /// </summary>
-        public static Action<Form> File(CommonDialog dialog, string path)
+        public static Action<Form> File(string path)
         {
             return f =>
             {
+                object dialog = Field(f, "owner");
                 ((Control)Field(dialog, "fileNameComboBox")).Text = path;
                 Call(dialog, "OnClickOpenSaveButton", null, EventArgs.Empty);
             };
+        }
+
+        /// <summary>
+        /// Answers a dialog of the program: does what a user would, then the dialog closes itself.
+        /// </summary>
+        public static Action<Form> With<T>(Action<T> act) where T : Form
+        {
+            return f => act((T)f);
         }
 
         public static object Field(object o, string name)
