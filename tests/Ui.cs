@@ -43,7 +43,7 @@ namespace CalculatorTests
                     catch (Exception ex) { error = ex; }
                     finally { done.Set(); }
                 });
-                Assert.True(done.Wait(TimeSpan.FromMinutes(3)), "UI thread timed out");
+                Assert.True(done.Wait(TimeSpan.FromMinutes(1)), "UI thread timed out");
             }
             if (error != null)
                 throw new Exception(error.Message, error);
