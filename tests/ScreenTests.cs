@@ -14,16 +14,6 @@ namespace CalculatorTests
     /// </summary>
     public class ScreenTests
     {
-        static void Type(Form f, string field, string text)
-        {
-            Ui.Get<Control>(f, field).Text = text;
-        }
-
-        static string Text(Form f, string field)
-        {
-            return Ui.Get<Control>(f, field).Text;
-        }
-
         static T Open<T>(T f) where T : Form
         {
             f.Show();
@@ -46,7 +36,7 @@ namespace CalculatorTests
                     History.obj.Text = "";
                     History.obj.AddRecord("2+2", 4, "");
                     HistoryForm f = Open(new HistoryForm());
-                    Assert.Contains("2+2=4", Text(f, "tbHistory"));
+                    Assert.Contains("2+2=4", Ui.Text(f, "tbHistory"));
                     Ui.Answering(() => Ui.Click(f, "bSave_Click"), Ui.File(file));
                     Assert.Contains("2+2=4", File.ReadAllText(file));
                     f.Close();
@@ -64,18 +54,18 @@ namespace CalculatorTests
             Ui.Run(() =>
             {
                 Stat f = Open(new Stat());
-                Type(f, "tbData", string.Join(Environment.NewLine, "1", "2,5", "", "4,5"));
+                Ui.Type(f, "tbData", string.Join(Environment.NewLine, "1", "2,5", "", "4,5"));
                 Ui.Click(f, "bCount_Click");
-                Assert.Equal("3", Text(f, "tbCount"));
-                Assert.Equal("8", Text(f, "tbSum"));
-                Assert.Equal(8.0 / 3, double.Parse(Text(f, "tbMean")), 9);
-                Assert.Equal(37.0 / 12, double.Parse(Text(f, "tbVariance")), 9);
-                Assert.Equal(Math.Sqrt(37.0 / 12), double.Parse(Text(f, "tbDeviation")), 9);
+                Assert.Equal("3", Ui.Text(f, "tbCount"));
+                Assert.Equal("8", Ui.Text(f, "tbSum"));
+                Assert.Equal(8.0 / 3, double.Parse(Ui.Text(f, "tbMean")), 9);
+                Assert.Equal(37.0 / 12, double.Parse(Ui.Text(f, "tbVariance")), 9);
+                Assert.Equal(Math.Sqrt(37.0 / 12), double.Parse(Ui.Text(f, "tbDeviation")), 9);
 
-                Type(f, "tbData", "1" + Environment.NewLine + "два");
+                Ui.Type(f, "tbData", "1" + Environment.NewLine + "два");
                 var messages = Ui.Answering(() => Ui.Click(f, "bCount_Click"), Ui.Press(DialogResult.OK));
                 Assert.Single(messages);
-                Assert.Equal("3", Text(f, "tbCount"));
+                Assert.Equal("3", Ui.Text(f, "tbCount"));
                 f.Close();
             });
         }
@@ -86,9 +76,9 @@ namespace CalculatorTests
             Ui.Run(() =>
             {
                 DiagramForm f = Open(new DiagramForm());
-                Type(f, "tbFormula", "x^2");
-                Type(f, "tbA", "-1");
-                Type(f, "tbB", "2");
+                Ui.Type(f, "tbFormula", "x^2");
+                Ui.Type(f, "tbA", "-1");
+                Ui.Type(f, "tbB", "2");
                 Ui.Click(f, "bBuild_Click");
                 CalculatorGUI.Diagram d = Ui.Get<CalculatorGUI.Diagram>(f, "diagram");
                 Assert.Equal(-1, d.MinX);
@@ -97,10 +87,10 @@ namespace CalculatorTests
                 Assert.Equal(4, d.MaxY, 6);
                 Ui.Get<Panel>(f, "pDiagram").Refresh();
 
-                Type(f, "tbB", "-1");
+                Ui.Type(f, "tbB", "-1");
                 Assert.Single(Ui.Answering(() => Ui.Click(f, "bBuild_Click"), Ui.Press(DialogResult.OK)));
-                Type(f, "tbB", "2");
-                Type(f, "tbFormula", "(x");
+                Ui.Type(f, "tbB", "2");
+                Ui.Type(f, "tbFormula", "(x");
                 Assert.Single(Ui.Answering(() => Ui.Click(f, "bBuild_Click"), Ui.Press(DialogResult.OK)));
                 f.Close();
             });
@@ -112,15 +102,15 @@ namespace CalculatorTests
             Ui.Run(() =>
             {
                 IntegralForm f = Open(new IntegralForm());
-                Type(f, "tbFormula", "x^2");
-                Type(f, "tbA", "0");
-                Type(f, "tbB", "3");
+                Ui.Type(f, "tbFormula", "x^2");
+                Ui.Type(f, "tbA", "0");
+                Ui.Type(f, "tbB", "3");
                 Ui.Click(f, "bCalculate_Click");
-                Assert.Equal(9, double.Parse(Text(f, "tbResult")), 6);
-                Type(f, "tbA", "4");
-                Type(f, "tbResult", "");
+                Assert.Equal(9, double.Parse(Ui.Text(f, "tbResult")), 6);
+                Ui.Type(f, "tbA", "4");
+                Ui.Type(f, "tbResult", "");
                 Assert.Single(Ui.Answering(() => Ui.Click(f, "bCalculate_Click"), Ui.Press(DialogResult.OK)));
-                Assert.Equal("", Text(f, "tbResult"));
+                Assert.Equal("", Ui.Text(f, "tbResult"));
                 f.Close();
             });
         }
@@ -129,7 +119,7 @@ namespace CalculatorTests
         {
             return Ui.With<formInsertText>(t =>
             {
-                Type(t, "tbText", table);
+                Ui.Type(t, "tbText", table);
                 t.DialogResult = DialogResult.OK;
             });
         }
@@ -144,15 +134,15 @@ namespace CalculatorTests
                 string table = string.Join(Environment.NewLine, "0;0", "1;1", "2;4", "3;9");
                 Ui.Answering(() => Ui.Click(f, "bInsertText_Click"), PasteTable(table));
                 Assert.Equal(5, Ui.Get<DataGridView>(f, "gFunc").Rows.Count);
-                Type(f, "tbN", "2");
+                Ui.Type(f, "tbN", "2");
                 Ui.Click(f, "bSetFunc_Click");
-                Type(f, "tbX1", "1,5");
+                Ui.Type(f, "tbX1", "1,5");
                 Ui.Click(f, "button1_Click");
-                Assert.Equal("2,25", Text(f, "tbY1"));
-                Assert.Equal("3", Text(f, "tbP"));
-                Type(f, "tbA", "4");
+                Assert.Equal("2,25", Ui.Text(f, "tbY1"));
+                Assert.Equal("3", Ui.Text(f, "tbP"));
+                Ui.Type(f, "tbA", "4");
                 Ui.Click(f, "button2_Click");
-                Assert.Equal(2, double.Parse(Text(f, "tbRoot")), 9);
+                Assert.Equal(2, double.Parse(Ui.Text(f, "tbRoot")), 9);
                 Assert.Equal(2.25, Eval("interp(1,5)"), 9);
                 Assert.Equal(3, Eval("deriv(1,5)"), 9);
 
@@ -177,11 +167,11 @@ namespace CalculatorTests
                     Ui.Answering(() => Ui.Click(f, "bInsertFile_Click"), Ui.File(file));
                     Ui.Get<RadioButton>(f, "radioParab").Checked = true;
                     Ui.Click(f, "bSetData_Click");
-                    Assert.Equal("y = 1*x^2 + 0*x + 1", Text(f, "tbResult").Replace("E-", "").Trim());
-                    Type(f, "tbX1", "2");
+                    Assert.Equal("y = 1*x^2 + 0*x + 1", Ui.Text(f, "tbResult").Replace("E-", "").Trim());
+                    Ui.Type(f, "tbX1", "2");
                     Ui.Click(f, "bRun_Click");
-                    Assert.Equal("5", Text(f, "tbY1"));
-                    Assert.Equal("4", Text(f, "tbP"));
+                    Assert.Equal("5", Ui.Text(f, "tbY1"));
+                    Assert.Equal("4", Ui.Text(f, "tbP"));
                     Assert.Equal(5, Eval("approx(2)"), 9);
                     f.Close();
                 });
@@ -206,14 +196,14 @@ namespace CalculatorTests
                     for (int j = 0; j < 3; j++)
                         g.Rows[i].Cells[j].Value = cells[i, j];
                 Ui.Click(f, "bSolve_Click");
-                string[] lines = Text(f, "tbResult").Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+                string[] lines = Ui.Text(f, "tbResult").Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
                 Assert.StartsWith("x1 = 2 ", lines[0]);
                 Assert.StartsWith("x2 = 1 ", lines[1]);
 
                 g.Rows[1].Cells[0].Value = "4";
                 g.Rows[1].Cells[1].Value = "2";
                 Assert.Single(Ui.Answering(() => Ui.Click(f, "bSolve_Click"), Ui.Press(DialogResult.OK)));
-                Assert.Equal("", Text(f, "tbResult"));
+                Assert.Equal("", Ui.Text(f, "tbResult"));
                 f.Close();
             });
         }
@@ -224,18 +214,18 @@ namespace CalculatorTests
             Ui.Run(() =>
             {
                 EqSystemForm f = Open(new EqSystemForm());
-                Type(f, "tbF", "x^2+y^2-4");
-                Type(f, "tbG", "x-y");
+                Ui.Type(f, "tbF", "x^2+y^2-4");
+                Ui.Type(f, "tbG", "x-y");
                 Ui.Click(f, "bSolve_Click");
-                Assert.Equal(Math.Sqrt(2), double.Parse(Text(f, "tbX")), 3);
-                Assert.Equal(Math.Sqrt(2), double.Parse(Text(f, "tbY")), 3);
-                Assert.NotEqual("0", Text(f, "tbCounter"));
+                Assert.Equal(Math.Sqrt(2), double.Parse(Ui.Text(f, "tbX")), 3);
+                Assert.Equal(Math.Sqrt(2), double.Parse(Ui.Text(f, "tbY")), 3);
+                Assert.NotEqual("0", Ui.Text(f, "tbCounter"));
 
                 Ui.Get<CheckBox>(f, "cbOneEquation").Checked = true;
-                Type(f, "tbF", "x^3-8");
-                Type(f, "tbG", "");
+                Ui.Type(f, "tbF", "x^3-8");
+                Ui.Type(f, "tbG", "");
                 Ui.Click(f, "bSolve_Click");
-                Assert.Equal(2, double.Parse(Text(f, "tbX")), 3);
+                Assert.Equal(2, double.Parse(Ui.Text(f, "tbX")), 3);
                 f.Close();
             });
         }
@@ -246,11 +236,11 @@ namespace CalculatorTests
             Ui.Run(() =>
             {
                 OduForm f = Open(new OduForm());
-                Type(f, "tbF", "y");
+                Ui.Type(f, "tbF", "y");
                 Ui.Click(f, "bSolve_Click");
-                Assert.Equal(Math.Exp(0.5), double.Parse(Text(f, "tbYT")), 5);
-                Assert.Equal(Math.E, double.Parse(Text(f, "tbYEnd")), 2);
-                Type(f, "tbXEnd", "-1");
+                Assert.Equal(Math.Exp(0.5), double.Parse(Ui.Text(f, "tbYT")), 5);
+                Assert.Equal(Math.E, double.Parse(Ui.Text(f, "tbYEnd")), 2);
+                Ui.Type(f, "tbXEnd", "-1");
                 Assert.Single(Ui.Answering(() => Ui.Click(f, "bSolve_Click"), Ui.Press(DialogResult.OK)));
                 f.Close();
             });
@@ -265,30 +255,30 @@ namespace CalculatorTests
                 Ui.Run(() =>
                 {
                     Graph_form f = Open(new Graph_form());
-                    Type(f, "tbN", "4");
+                    Ui.Type(f, "tbN", "4");
                     Ui.Click(f, "bNew_Click");
                     for (int i = 0; i < 5; i++)
                         Ui.Call(f, "pGraph_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, 40 + 100 * i, 40 + 60 * i, 0));
                     foreach (string[] edge in new[] { new[] { "1", "2", "1" }, new[] { "2", "3", "2" }, new[] { "1", "3", "5" }, new[] { "3", "4", "1" } })
                     {
-                        Type(f, "tbFrom", edge[0]);
-                        Type(f, "tbTo", edge[1]);
-                        Type(f, "tbWeight", edge[2]);
+                        Ui.Type(f, "tbFrom", edge[0]);
+                        Ui.Type(f, "tbTo", edge[1]);
+                        Ui.Type(f, "tbWeight", edge[2]);
                         Ui.Click(f, "bAddLine_Click");
                     }
-                    Type(f, "tbTo", "9");
+                    Ui.Type(f, "tbTo", "9");
                     Assert.Single(Ui.Answering(() => Ui.Click(f, "bAddLine_Click"), Ui.Press(DialogResult.OK)));
 
-                    Type(f, "tbStart", "1");
+                    Ui.Type(f, "tbStart", "1");
                     Ui.Click(f, "bDistances_Click");
                     Assert.Equal(new[] { "1: 0", "2: 1 (через 1)", "3: 3 (через 2)", "4: 4 (через 3)" },
-                        Text(f, "tbResult").Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
-                    Type(f, "tbStart", "4");
+                        Ui.Text(f, "tbResult").Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
+                    Ui.Type(f, "tbStart", "4");
                     Ui.Click(f, "bDistances_Click");
-                    Assert.StartsWith("1: ∞", Text(f, "tbResult"));
+                    Assert.StartsWith("1: ∞", Ui.Text(f, "tbResult"));
 
                     Ui.Click(f, "bTree_Click");
-                    Assert.Equal("Вес минимального остова: 4", Text(f, "tbResult"));
+                    Assert.Equal("Вес минимального остова: 4", Ui.Text(f, "tbResult"));
                     Ui.Get<Panel>(f, "pGraph").Refresh();
 
                     Ui.Answering(() => Ui.Click(f, "bSave_Click"), Ui.File(file));
@@ -298,7 +288,7 @@ namespace CalculatorTests
                     Assert.Equal(4, g.E.Count);
                     Assert.Equal("4", g.V[3].name);
 
-                    Type(f, "tbKey", "3");
+                    Ui.Type(f, "tbKey", "3");
                     Ui.Click(f, "bDeleteLine_Click");
                     Assert.DoesNotContain(g.E.Cast<Line>(), l => l.key == 3);
                     f.Close();

@@ -135,6 +135,16 @@ namespace CalculatorTests
             throw new MissingMethodException(o.GetType().Name, method);
         }
 
+        public static void Type(Form f, string field, string text)
+        {
+            Get<Control>(f, field).Text = text;
+        }
+
+        public static string Text(Form f, string field)
+        {
+            return Get<Control>(f, field).Text;
+        }
+
         /// <summary>
         /// Calls a designer-style handler name(sender, EventArgs).
         /// </summary>

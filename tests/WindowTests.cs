@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -35,21 +36,11 @@ namespace CalculatorTests
             return w;
         }
 
-        static void Type(Form f, string field, string text)
-        {
-            Ui.Get<Control>(f, field).Text = text;
-        }
-
-        static string Text(Form f, string field)
-        {
-            return Ui.Get<Control>(f, field).Text;
-        }
-
         static string Evaluate(Form1 w, string expr)
         {
-            Type(w, "tbExpression", expr);
+            Ui.Type(w, "tbExpression", expr);
             Ui.Click(w, "bCountExpression_Click");
-            return Text(w, "tbRes");
+            return Ui.Text(w, "tbRes");
         }
 
         [Fact]
@@ -64,13 +55,49 @@ namespace CalculatorTests
                 Assert.Equal("1", Evaluate(w, "cos(0)"));
                 Assert.Contains("2+2*2=6", History.obj.Text);
                 var messages = Ui.Answering(() => Evaluate(w, "2+"), Ui.Press(DialogResult.OK));
-                Assert.Equal("ERR", Text(w, "tbRes"));
+                Assert.Equal("ERR", Ui.Text(w, "tbRes"));
                 Assert.Single(messages);
                 Assert.DoesNotContain("2+=", History.obj.Text);
                 // The menu item runs the same evaluation.
-                Type(w, "tbExpression", "3*3");
+                Ui.Type(w, "tbExpression", "3*3");
                 Ui.Get<ToolStripMenuItem>(w, "miCountExpression").PerformClick();
-                Assert.Equal("9", Text(w, "tbRes"));
+                Assert.Equal("9", Ui.Text(w, "tbRes"));
+                w.Close();
+            });
+        }
+
+        [Fact]
+        public void EveryMenuItemOpensItsScreen()
+        {
+            Ui.Run(() =>
+            {
+                Form1 w = NewWindow();
+                var dialogs = new Dictionary<string, Type>
+                {
+                    { "miConstants", typeof(ConstantsForm) }, { "miUnits", typeof(UnitsForm) },
+                    { "miUnitCategories", typeof(UnitCatsForm) }, { "miProgrammableFunc", typeof(CalculatorGUI.Programming.FuncsForm) },
+                    { "miStat", typeof(Stat) }, { "miDiagram", typeof(DiagramForm) },
+                };
+                foreach (var d in dialogs)
+                {
+                    Form opened = null;
+                    Ui.Answering(() => Ui.Get<ToolStripItem>(w, d.Key).PerformClick(), f => { opened = f; f.Close(); });
+                    Assert.IsType(d.Value, opened);
+                }
+                var windows = new Dictionary<string, Type>
+                {
+                    { "miUserFunc", typeof(UserFuncForm) }, { "miCountList", typeof(CalculateListForm) },
+                    { "miProtocol", typeof(HistoryForm) }, { "miIntegral", typeof(IntegralForm) },
+                    { "miInterp", typeof(InterpForm) }, { "miApprox", typeof(ApproxForm) },
+                    { "miLinSistem", typeof(LinForm) }, { "miEqSystem", typeof(EqSystemForm) },
+                    { "miODU", typeof(OduForm) }, { "miGraphForm", typeof(GraphProject.Graph_form) },
+                };
+                foreach (var d in windows)
+                {
+                    Ui.Get<ToolStripItem>(w, d.Key).PerformClick();
+                    Form opened = Application.OpenForms.Cast<Form>().Single(f => f.GetType() == d.Value);
+                    opened.Close();
+                }
                 w.Close();
             });
         }
@@ -86,21 +113,21 @@ namespace CalculatorTests
                 Ui.Click(w, "bInsert2_Click");
                 Ui.Click(w, "bInsertComma_Click");
                 Ui.Click(w, "bInsert5_Click");
-                Assert.Equal("1+2,5", Text(w, "tbExpression"));
+                Assert.Equal("1+2,5", Ui.Text(w, "tbExpression"));
 
-                Type(w, "tbExpression", "");
-                Type(w, "tb1", "2");
-                Type(w, "tb2", "10");
+                Ui.Type(w, "tbExpression", "");
+                Ui.Type(w, "tb1", "2");
+                Ui.Type(w, "tb2", "10");
                 Ui.Click(w, "bPower_Click");
-                Assert.Equal(" ( 2 )^( 10 )", Text(w, "tbExpression"));
+                Assert.Equal(" ( 2 )^( 10 )", Ui.Text(w, "tbExpression"));
                 Ui.Click(w, "cbArc_Click");
                 Ui.Click(w, "bSin_Click");
                 Ui.Click(w, "cbHyp_Click");
                 Ui.Click(w, "bCos_Click");
-                Assert.Equal(" ( 2 )^( 10 ) arcsin( 2 ) cosh( 2 )", Text(w, "tbExpression"));
+                Assert.Equal(" ( 2 )^( 10 ) arcsin( 2 ) cosh( 2 )", Ui.Text(w, "tbExpression"));
 
                 // With x empty, the selection becomes the argument.
-                Type(w, "tb1", "");
+                Ui.Type(w, "tb1", "");
                 TextBox expr = Ui.Get<TextBox>(w, "tbExpression");
                 expr.Text = "7+3";
                 expr.Select(2, 1);
@@ -125,47 +152,47 @@ namespace CalculatorTests
                 Ui.Click(w, "bSave1_Click");
                 Assert.Equal(6, w.Memory);
                 Assert.Equal("6", Ui.Get<ToolStripStatusLabel>(w, "sMemory").Text);
-                Type(w, "tbExpression", "");
+                Ui.Type(w, "tbExpression", "");
                 Ui.Click(w, "bFromMemory_Click");
-                Assert.Equal("6", Text(w, "tbExpression"));
+                Assert.Equal("6", Ui.Text(w, "tbExpression"));
 
                 w.SelectedField = 1;
                 Ui.Click(w, "miPi1_Click");
-                Assert.Equal(Math.PI.ToString(), Text(w, "tb1"));
+                Assert.Equal(Math.PI.ToString(), Ui.Text(w, "tb1"));
                 w.SelectedField = 2;
                 Ui.Click(w, "miInsertFromMemory_Click");
-                Assert.Equal("6", Text(w, "tb2"));
+                Assert.Equal("6", Ui.Text(w, "tb2"));
 
                 // Insert a constant and a unit into the expression from their pickers.
                 w.SelectedField = 0;
-                Type(w, "tbExpression", "");
+                Ui.Type(w, "tbExpression", "");
                 Ui.Answering(() => Ui.Click(w, "miInsertConstant_Click"), Ui.With<ConstantsForm>(f =>
                 {
                     Ui.Get<ListView>(f, "listView1").Items[1].Selected = true;
                     Ui.Click(f, "bSelect_Click");
                 }));
-                Assert.Equal("g", Text(w, "tbExpression"));
+                Assert.Equal("g", Ui.Text(w, "tbExpression"));
                 Ui.Answering(() => Ui.Click(w, "miInsertUnit_Click"), Ui.With<UnitsForm>(f =>
                 {
                     Ui.Get<ComboBox>(f, "cbCats").SelectedIndex = 2;
                     Ui.Get<ListView>(f, "listView1").Items[1].Selected = true;
                     Ui.Click(f, "bSelect_Click");
                 }));
-                Assert.Equal("g км", Text(w, "tbExpression"));
+                Assert.Equal("g км", Ui.Text(w, "tbExpression"));
 
                 Calculator.UserFunctions.Add(new USERFUNC("sq", "x*x"));
-                Type(w, "tbExpression", "1+");
+                Ui.Type(w, "tbExpression", "1+");
                 Ui.Get<TextBox>(w, "tbExpression").Select(2, 0);
-                Type(w, "tb1", "3");
-                Type(w, "tb2", "");
+                Ui.Type(w, "tb1", "3");
+                Ui.Type(w, "tb2", "");
                 Ui.Answering(() => Ui.Click(w, "miInsertUserFunction_Click"), Ui.With<UserFuncForm>(f =>
                 {
                     Ui.Get<ListBox>(f, "lbFunctions").SelectedIndex = 0;
                     Ui.Click(f, "bSelect_Click");
                 }));
-                Assert.Equal("1+ sq(3)", Text(w, "tbExpression"));
+                Assert.Equal("1+ sq(3)", Ui.Text(w, "tbExpression"));
                 Ui.Click(w, "bCountExpression_Click");
-                Assert.Equal("10", Text(w, "tbRes"));
+                Assert.Equal("10", Ui.Text(w, "tbRes"));
                 w.Close();
             });
         }
@@ -178,14 +205,14 @@ namespace CalculatorTests
                 Form1 w = NewWindow();
                 Evaluate(w, "4500");
                 Ui.Click(w, "bStdf_Click");
-                Assert.Equal("4,5E3", Text(w, "tbRes"));
-                Type(w, "tbExpression", "");
-                Type(w, "tb1", "1,5");
-                Type(w, "tb2", "3");
+                Assert.Equal("4,5E3", Ui.Text(w, "tbRes"));
+                Ui.Type(w, "tbExpression", "");
+                Ui.Type(w, "tb1", "1,5");
+                Ui.Type(w, "tb2", "3");
                 Ui.Click(w, "bInsertStdf_Click");
-                Assert.Equal(" ( 1,5E3 )", Text(w, "tbExpression"));
+                Assert.Equal(" ( 1,5E3 )", Ui.Text(w, "tbExpression"));
                 Ui.Click(w, "bCountExpression_Click");
-                Assert.Equal("1500", Text(w, "tbRes"));
+                Assert.Equal("1500", Ui.Text(w, "tbRes"));
                 w.Close();
             });
         }
@@ -199,17 +226,17 @@ namespace CalculatorTests
                 ConstantsForm f = new ConstantsForm();
                 f.Show();
                 int count = Calculator.Constants.Count;
-                Type(f, "tbName", "myc");
-                Type(f, "tbValue", "2,5");
-                Type(f, "tbDescr", "моя");
+                Ui.Type(f, "tbName", "myc");
+                Ui.Type(f, "tbValue", "2,5");
+                Ui.Type(f, "tbDescr", "моя");
                 Ui.Click(f, "bAdd_Click");
                 Assert.Equal(count + 1, Calculator.Constants.Count);
                 Assert.Equal("5", Evaluate(w, "myc*2"));
 
                 // A bad name and a taken name are refused with a message.
-                Type(f, "tbName", "1abc");
+                Ui.Type(f, "tbName", "1abc");
                 var m1 = Ui.Answering(() => Ui.Click(f, "bAdd_Click"), Ui.Press(DialogResult.OK));
-                Type(f, "tbName", "myc");
+                Ui.Type(f, "tbName", "myc");
                 var m2 = Ui.Answering(() => Ui.Click(f, "bAdd_Click"), Ui.Press(DialogResult.OK));
                 Assert.Equal(RES.Get("Errors_InvalidName"), m1.Single());
                 Assert.Equal(RES.Get("Errors_ConstNamesMustBeUnique"), m2.Single());
@@ -217,8 +244,8 @@ namespace CalculatorTests
 
                 ListView list = Ui.Get<ListView>(f, "listView1");
                 list.Items[count].Selected = true;
-                Assert.Equal("2,5", Text(f, "tbValue"));
-                Type(f, "tbValue", "4");
+                Assert.Equal("2,5", Ui.Text(f, "tbValue"));
+                Ui.Type(f, "tbValue", "4");
                 Ui.Click(f, "bEdit_Click");
                 Assert.Equal(4, Calculator.Constants[count].value);
                 list.Items[count].Selected = true;
@@ -237,7 +264,7 @@ namespace CalculatorTests
                 Form1 w = NewWindow();
                 UnitCatsForm cats = new UnitCatsForm();
                 cats.Show();
-                Type(cats, "tbCatName", "Тест");
+                Ui.Type(cats, "tbCatName", "Тест");
                 Ui.Click(cats, "bAddCat_Click");
                 UnitCategory cat = Calculator.UnitCats.Last();
                 Assert.Equal("Тест", cat.name);
@@ -246,21 +273,21 @@ namespace CalculatorTests
                 UnitsForm units = new UnitsForm();
                 units.Show();
                 Ui.Get<ComboBox>(units, "cbCats").SelectedIndex = Calculator.UnitCats.Count - 1;
-                Type(units, "tbUnitName", "верста");
-                Type(units, "tbKoeff", "1066,8");
+                Ui.Type(units, "tbUnitName", "верста");
+                Ui.Type(units, "tbKoeff", "1066,8");
                 Ui.Click(units, "bAddUnit_Click");
-                Type(units, "tbUnitName", "сажень");
-                Type(units, "tbKoeff", "2,1336");
+                Ui.Type(units, "tbUnitName", "сажень");
+                Ui.Type(units, "tbKoeff", "2,1336");
                 Ui.Click(units, "bAddUnit_Click");
-                Type(units, "tbUnitName", "аршин");
-                Type(units, "tbKoeff", "много");
+                Ui.Type(units, "tbUnitName", "аршин");
+                Ui.Type(units, "tbKoeff", "много");
                 var bad = Ui.Answering(() => Ui.Click(units, "bAddUnit_Click"), Ui.Press(DialogResult.OK));
                 Assert.Equal(RES.Get("Errors_InvalidNumber"), bad.Single());
                 Assert.Equal("2133,6", Evaluate(w, "2 верста"));
 
                 ListView list = Ui.Get<ListView>(units, "listView1");
                 list.Items[1].Selected = true;
-                Type(units, "tbKoeff", "2");
+                Ui.Type(units, "tbKoeff", "2");
                 Ui.Click(units, "bEditUnit_Click");
                 Assert.Equal("6", Evaluate(w, "3 сажень"));
                 list.Items[1].Selected = true;
@@ -291,8 +318,8 @@ namespace CalculatorTests
                 Form1 w = NewWindow();
                 UserFuncForm f = new UserFuncForm();
                 f.Show();
-                Type(f, "tbName", "hyp");
-                Type(f, "tbExpression", "sqrt(x^2+y^2)");
+                Ui.Type(f, "tbName", "hyp");
+                Ui.Type(f, "tbExpression", "sqrt(x^2+y^2)");
                 Ui.Click(f, "bAdd_Click");
                 ListBox list = Ui.Get<ListBox>(f, "lbFunctions");
                 Assert.Equal("hyp=sqrt(x^2+y^2)", list.Items[0]);
@@ -360,19 +387,19 @@ namespace CalculatorTests
                     f.Show();
                     Ui.Answering(() => Ui.Click(f, "button1_Click"), Ui.File(list));
                     Ui.Click(f, "bCalculate_Click");
-                    Assert.Equal(string.Format(RES.Get("Messages_FinishedProcessingList"), 2, 1), Text(f, "tbStatus"));
-                    Assert.StartsWith("2+2=4;  четыре", Text(f, "tbExpressionList"));
+                    Assert.Equal(string.Format(RES.Get("Messages_FinishedProcessingList"), 2, 1), Ui.Text(f, "tbStatus"));
+                    Assert.StartsWith("2+2=4;  четыре", Ui.Text(f, "tbExpressionList"));
                     Ui.Answering(() => Ui.Click(f, "bSaveText_Click"), Ui.File(dir + "/out.txt"));
                     Assert.Contains("[Ошибка:", File.ReadAllText(dir + "/out.txt"));
                     Ui.Click(f, "bClear_Click");
                     Ui.Click(f, "bCalculate_Click");
-                    Assert.Equal(RES.Get("Errors_ExpressionsNotFound"), Text(f, "tbStatus"));
+                    Assert.Equal(RES.Get("Errors_ExpressionsNotFound"), Ui.Text(f, "tbStatus"));
                     f.Close();
 
                     // Вычислить текстовый файл: opens the list already calculated.
                     Ui.Answering(() => Ui.Click(w, "miOpenTextFile_Click"), Ui.File(list));
                     CalculateListForm opened = Application.OpenForms.OfType<CalculateListForm>().Single();
-                    Assert.StartsWith("2+2=4", Text(opened, "tbExpressionList"));
+                    Assert.StartsWith("2+2=4", Ui.Text(opened, "tbExpressionList"));
                     opened.Close();
                     w.Close();
                 });
