@@ -214,6 +214,7 @@ namespace CalculatorTests
             EqSystem one = new EqSystem(Formula.ParseString("x^2-2"), null, 1e-6);
             one.OneEquation = true;
             Assert.Equal(Math.Sqrt(2), one.Solve(new Vector { x = 1 }).x, 4);
+            Assert.True(one.counter > 0);
         }
 
         [Fact]

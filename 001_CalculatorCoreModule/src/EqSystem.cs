@@ -99,6 +99,7 @@ namespace CalculatorCoreModule
                     dx = -f(x_k)/fx(x_k);
                     if (Math.Abs(dx) < prec) break;
                     x_k.x += dx;
+                    counter++;
                 }
                 return x_k;
             }
