@@ -292,7 +292,7 @@ namespace CalculatorTests
                 Assert.Equal("6", Evaluate(w, "3 сажень"));
                 list.Items[1].Selected = true;
                 Ui.Click(units, "bDeleteUnit_Click");
-                Assert.Equal(1, list.Items.Count);
+                Assert.Single(list.Items);
                 units.Close();
 
                 // "No" moves the category's units to the first category; "Yes" deletes them.
