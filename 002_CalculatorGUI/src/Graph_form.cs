@@ -23,7 +23,7 @@ namespace GraphProject
             InitializeComponent();
         }
 
-        private void Show(Graph g)
+        private void Display(Graph g)
         {
             shown = g;
             pGraph.Invalidate();
@@ -36,7 +36,7 @@ namespace GraphProject
                 graph = new Graph(int.Parse(tbN.Text));
                 placed = 0;
                 tbResult.Text = "";
-                Show(graph);
+                Display(graph);
             }
             catch (Exception ex)
             {
@@ -54,7 +54,7 @@ namespace GraphProject
             graph.SetVert(placed, name, e.X, e.Y);
             placed++;
             tbVertexName.Text = "";
-            Show(graph);
+            Display(graph);
         }
 
         private int FindVertex(string name)
@@ -78,7 +78,7 @@ namespace GraphProject
                 foreach (Line l in graph.E)
                     key = Math.Max(key, l.key);
                 graph.AddLine(w, v1, v2, key + 1);
-                Show(graph);
+                Display(graph);
             }
             catch (Exception ex)
             {
@@ -93,7 +93,7 @@ namespace GraphProject
             try
             {
                 graph.DeleteLine(int.Parse(tbKey.Text));
-                Show(graph);
+                Display(graph);
             }
             catch (Exception ex)
             {
@@ -120,7 +120,7 @@ namespace GraphProject
                         sb.AppendLine(graph.V[i].name + ": " + dr.d[i] + " (через " + graph.V[dr.l[i]].name + ")");
                 }
                 tbResult.Text = sb.ToString();
-                Show(graph);
+                Display(graph);
             }
             catch (Exception ex)
             {
@@ -137,7 +137,7 @@ namespace GraphProject
             foreach (Line l in tree.E)
                 weight += l.w;
             tbResult.Text = "Вес минимального остова: " + weight;
-            Show(tree);
+            Display(tree);
         }
 
         private void bSave_Click(object sender, EventArgs e)
@@ -163,7 +163,7 @@ namespace GraphProject
                 graph = new Graph(ofd.FileName);
                 placed = graph.n;
                 tbResult.Text = "";
-                Show(graph);
+                Display(graph);
             }
             catch (Exception ex)
             {
