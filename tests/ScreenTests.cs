@@ -107,6 +107,14 @@ namespace CalculatorTests
                 Ui.Type(f, "tbB", "3");
                 Ui.Click(f, "bCalculate_Click");
                 Assert.Equal(9, double.Parse(Ui.Text(f, "tbResult")), 6);
+                // An odd node count and a last panel narrower than the step.
+                Ui.Type(f, "tbB", "1,001");
+                Ui.Click(f, "bCalculate_Click");
+                Assert.Equal(1.001 * 1.001 * 1.001 / 3, double.Parse(Ui.Text(f, "tbResult")), 9);
+                Ui.Type(f, "tbFormula", "x");
+                Ui.Type(f, "tbB", "0,0015");
+                Ui.Click(f, "bCalculate_Click");
+                Assert.Equal(1.125E-6, double.Parse(Ui.Text(f, "tbResult")), 12);
                 Ui.Type(f, "tbA", "4");
                 Ui.Type(f, "tbResult", "");
                 Assert.Single(Ui.Answering(() => Ui.Click(f, "bCalculate_Click"), Ui.Press(DialogResult.OK)));
@@ -240,6 +248,10 @@ namespace CalculatorTests
                 Ui.Click(f, "bSolve_Click");
                 Assert.Equal(Math.Exp(0.5), double.Parse(Ui.Text(f, "tbYT")), 5);
                 Assert.Equal(Math.E, double.Parse(Ui.Text(f, "tbYEnd")), 2);
+                // 0,7 / 0,001 is 699,999…: the grid must still end at x кон.
+                Ui.Type(f, "tbXEnd", "0,7");
+                Ui.Click(f, "bSolve_Click");
+                Assert.Equal(Math.Exp(0.7), double.Parse(Ui.Text(f, "tbYEnd")), 9);
                 Ui.Type(f, "tbXEnd", "-1");
                 Assert.Single(Ui.Answering(() => Ui.Click(f, "bSolve_Click"), Ui.Press(DialogResult.OK)));
                 f.Close();
@@ -259,7 +271,7 @@ namespace CalculatorTests
                     Ui.Click(f, "bNew_Click");
                     for (int i = 0; i < 5; i++)
                         Ui.Call(f, "pGraph_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, 40 + 100 * i, 40 + 60 * i, 0));
-                    foreach (string[] edge in new[] { new[] { "1", "2", "1" }, new[] { "2", "3", "2" }, new[] { "1", "3", "5" }, new[] { "3", "4", "1" } })
+                    foreach (string[] edge in new[] { new[] { "1", "2", "1" }, new[] { "2", "3", "2" }, new[] { "1", "3", "5" }, new[] { "3", "4", "1" }, new[] { "2", "1", "0,5" } })
                     {
                         Ui.Type(f, "tbFrom", edge[0]);
                         Ui.Type(f, "tbTo", edge[1]);
@@ -278,14 +290,15 @@ namespace CalculatorTests
                     Assert.StartsWith("1: ∞", Ui.Text(f, "tbResult"));
 
                     Ui.Click(f, "bTree_Click");
-                    Assert.Equal("Вес минимального остова: 4", Ui.Text(f, "tbResult"));
+                    // The arc 2→1 opposite 1→2 closes a cycle and stays out of the tree.
+                    Assert.Equal("Вес минимального остова: 3,5", Ui.Text(f, "tbResult"));
                     Ui.Get<Panel>(f, "pGraph").Refresh();
 
                     Ui.Answering(() => Ui.Click(f, "bSave_Click"), Ui.File(file));
                     Ui.Click(f, "bNew_Click");
                     Ui.Answering(() => Ui.Click(f, "bOpen_Click"), Ui.File(file));
                     Graph g = Ui.Get<Graph>(f, "graph");
-                    Assert.Equal(4, g.E.Count);
+                    Assert.Equal(5, g.E.Count);
                     Assert.Equal("4", g.V[3].name);
 
                     Ui.Type(f, "tbKey", "3");

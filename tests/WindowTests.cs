@@ -51,6 +51,7 @@ namespace CalculatorTests
                 Form1 w = NewWindow();
                 Assert.Equal("6", Evaluate(w, "2+2*2"));
                 Assert.Equal("0,5", Evaluate(w, "sin(30)"));
+                Assert.Equal(Math.Sinh(1).ToString(), Evaluate(w, "sinh(1)"));
                 Ui.Click(w, "rRad_Click");
                 Assert.Equal("1", Evaluate(w, "cos(0)"));
                 Assert.Contains("2+2*2=6", History.obj.Text);
@@ -206,6 +207,12 @@ namespace CalculatorTests
                 Evaluate(w, "4500");
                 Ui.Click(w, "bStdf_Click");
                 Assert.Equal("4,5E3", Ui.Text(w, "tbRes"));
+                Evaluate(w, "-4500");
+                Ui.Click(w, "bStdf_Click");
+                Assert.Equal("-4,5E3", Ui.Text(w, "tbRes"));
+                Evaluate(w, "0");
+                Ui.Click(w, "bStdf_Click");
+                Assert.Equal("0E0", Ui.Text(w, "tbRes"));
                 Ui.Type(w, "tbExpression", "");
                 Ui.Type(w, "tb1", "1,5");
                 Ui.Type(w, "tb2", "3");

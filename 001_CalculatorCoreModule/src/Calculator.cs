@@ -381,10 +381,9 @@ namespace CalculatorCoreModule
         /// <summary>Перевод в естественную форму</summary>
         public static void ToStandardFormat(double x, out double mant, out double ord)
         {
-            // Defined for x > 0 only. For example, x = 4500 gives tmp = 3, mant = 4.5, ord = 3.
-            // Zero or a negative x gives Log10 of -Infinity or NaN, and the int cast then yields
-            // an undefined exponent.
-            int tmp = (int)Math.Floor(Math.Log10(x));
+            // For example, x = 4500 gives tmp = 3, mant = 4.5, ord = 3; x = -4500 gives mant = -4.5;
+            // x = 0 gives 0E0.
+            int tmp = x == 0 ? 0 : (int)Math.Floor(Math.Log10(Math.Abs(x)));
             mant = x / Math.Pow(10, tmp);
             ord = tmp;
         }

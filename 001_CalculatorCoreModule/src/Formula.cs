@@ -984,8 +984,7 @@ namespace CalculatorCoreModule
 					if (f.name == "rev")
 						return 1 / CountFunction(f.l, x, y);
 
-					// In degree mode the argument is converted to radians first. The hyperbolic
-					// functions get the same conversion.
+					// In degree mode the argument is converted to radians first.
 					if (f.name == "sin")
 					{
 						if(UseDegrees)
@@ -1014,32 +1013,11 @@ namespace CalculatorCoreModule
 							return Math.Tan(CountFunction(f.l, x, y));
 					}
 					if (f.name == "sinh")
-					{
-						if(UseDegrees)
-						{
-							return Math.Sinh(Calculator.DegToRadian(CountFunction(f.l, x, y)));
-						}
-						else
-							return Math.Sinh(CountFunction(f.l, x, y));
-					}
+						return Math.Sinh(CountFunction(f.l, x, y));
 					if (f.name == "cosh")
-					{
-						if(UseDegrees)
-						{
-							return Math.Cosh(Calculator.DegToRadian(CountFunction(f.l, x, y)));
-						}
-						else
-							return Math.Cosh(CountFunction(f.l, x, y));
-					}
+						return Math.Cosh(CountFunction(f.l, x, y));
 					if (f.name == "tanh")
-					{
-						if(UseDegrees)
-						{
-							return Math.Tanh(Calculator.DegToRadian(CountFunction(f.l, x, y)));
-						}
-						else
-							return Math.Tanh(CountFunction(f.l, x, y));
-					}
+						return Math.Tanh(CountFunction(f.l, x, y));
 					// Inverse functions return radians, converted to degrees only in degree mode.
 					// Arguments outside [-1, 1] give NaN.
 					if (f.name == "arcsin")

@@ -143,10 +143,12 @@ namespace CalculatorCoreModule
             {
                 if (((Line)E[i]).v1 == v1)
                 {
+                    if (((Line)E[i]).v2 == v2) return true;
                     st.Push(new VertexInfo(((Line)E[i]).v2, v1));
                 }
                 if (((Line)E[i]).v2 == v1)
                 {
+                    if (((Line)E[i]).v1 == v2) return true;
                     st.Push(new VertexInfo(((Line)E[i]).v1, v1));
                 }
             }

@@ -5,7 +5,7 @@ namespace CalculatorCoreModule
     public class Integral
     {
         /// <summary>
-        /// A fixed step, so the node count grows with the interval length. For example, [0,10]
+        /// The largest step, so the node count grows with the interval length. For example, [0,10]
         /// needs 10000 steps and 10001 evaluations.
         /// </summary>
         public const double h = 0.001;
@@ -49,22 +49,23 @@ namespace CalculatorCoreModule
             double result = 0;
             // Расчет числа узлов
             n = (int)Math.Ceiling((x2 - x1) / h);
+            // Метод Симпсона требует чётного числа отрезков равной ширины
+            n += n % 2;
+            double step = (x2 - x1) / n;
             // Выделяем память для массивов
             x = new double[n + 1]; y = new double[n + 1];
             // Заполняем координаты узлов
             x[0] = x1; y[0] = function(x1);
             for (i = 1; i <= n; i++)
             {
-                x[i] = x[i - 1] + h;
+                x[i] = x[i - 1] + step;
                 y[i] = function(x[i]);
             }
-            // The last node is forced onto x2, so the final panel can be narrower than h while the
-            // formula still uses width h.
             x[n] = x2; y[n] = function(x2);
             // Считаем интеграл
             for (i = 0; i <= (n / 2 - 1); i++)
             {
-                result += (h / 3) * ((y[2 * (i)] + 4 * y[2 * (i) + 1] + y[2 + 2 * (i)]) );
+                result += (step / 3) * ((y[2 * (i)] + 4 * y[2 * (i) + 1] + y[2 + 2 * (i)]) );
             }                              
             return result;
         }

@@ -135,8 +135,8 @@ namespace CalculatorGUI
             // Until the first successful SetData, d1 and d2 are unassigned, so painting is
             // skipped.
             if (!ready) { return; }
-            d1.Draw(e.Graphics, e.ClipRectangle);
-            d2.Draw(e.Graphics, e.ClipRectangle);
+            d1.Draw(e.Graphics, panel1.ClientRectangle);
+            d2.Draw(e.Graphics, panel1.ClientRectangle);
         }
 
         private void bClear_Click(object sender, EventArgs e)

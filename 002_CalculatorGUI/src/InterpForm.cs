@@ -128,8 +128,8 @@ namespace CalculatorGUI
             // Calculator.it is shared, so it is checked here as well as the ready flag.
             if (Calculator.it == null)
                 return;
-            d1.Draw(e.Graphics, e.ClipRectangle);
-            d2.Draw(e.Graphics, e.ClipRectangle);
+            d1.Draw(e.Graphics, panel1.ClientRectangle);
+            d2.Draw(e.Graphics, panel1.ClientRectangle);
         }
 
         private void button1_Click(object sender, EventArgs e)
