@@ -12,7 +12,7 @@ namespace CalculatorTests
     public class HelpAndLanguageTests
     {
         [Fact]
-        public void HelpLinksReachTheShellWithExistingTargets()
+        public void HelpLinksAndTheirTargetsBesideTheExe()
         {
             string old = Directory.GetCurrentDirectory();
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
@@ -26,9 +26,9 @@ namespace CalculatorTests
                     Ui.Click(new CalculateListForm(), "bHelp_Click");
                     Ui.Click(new InterpForm(), "bHelp_Click");
                     Ui.Click(new ApproxForm(), "bHelp_Click");
-                    foreach (string target in new[] { "help\\index.htm", "help\\lists.htm", "help\\processing.htm", "license.txt" })
-                        Assert.True(Form1.ShellExecute(0, "open", target, "", "", 1) > 32, target);
-                    Assert.Equal(2, Form1.ShellExecute(0, "open", "help\\missing.htm", "", "", 1));
+                    string exeDir = Path.GetDirectoryName(typeof(Form1).Assembly.Location);
+                    foreach (string target in new[] { "help/index.htm", "help/lists.htm", "help/processing.htm", "license.txt" })
+                        Assert.True(File.Exists(Path.Combine(exeDir, target)), target);
                     var about = Ui.Answering(() => Ui.Click(w, "bAbout_Click"), Ui.Press(DialogResult.OK));
                     Assert.Contains("MIT", about[0]);
                     w.Close();

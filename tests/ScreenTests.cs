@@ -181,6 +181,9 @@ namespace CalculatorTests
                     Assert.Equal("5", Ui.Text(f, "tbY1"));
                     Assert.Equal("4", Ui.Text(f, "tbP"));
                     Assert.Equal(5, Eval("approx(2)"), 9);
+                    Ui.Get<RadioButton>(f, "radioLinear").Checked = true;
+                    Ui.Click(f, "bSetData_Click");
+                    Assert.Equal(6, Eval("approx(2)"), 9);
                     f.Close();
                 });
             }
@@ -234,6 +237,7 @@ namespace CalculatorTests
                 Ui.Type(f, "tbG", "");
                 Ui.Click(f, "bSolve_Click");
                 Assert.Equal(2, double.Parse(Ui.Text(f, "tbX")), 3);
+                Assert.NotEqual("0", Ui.Text(f, "tbCounter"));
                 f.Close();
             });
         }

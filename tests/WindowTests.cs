@@ -154,7 +154,8 @@ namespace CalculatorTests
                 Assert.Equal(6, w.Memory);
                 Assert.Equal("6", Ui.Get<ToolStripStatusLabel>(w, "sMemory").Text);
                 Ui.Type(w, "tbExpression", "");
-                Ui.Click(w, "bFromMemory_Click");
+                w.SelectedField = 0;
+                Ui.Get<ToolStripMenuItem>(w, "miInsertFromMemory").PerformClick();
                 Assert.Equal("6", Ui.Text(w, "tbExpression"));
 
                 w.SelectedField = 1;
@@ -349,16 +350,21 @@ namespace CalculatorTests
                 {
                     Form1 w = NewWindow();
                     int builtIn = Calculator.Constants.Count;
+                    Calculator.UserFunctions.Add(new USERFUNC("f2", "x*2"));
                     Ui.Answering(() => Ui.Click(w, "miSaveWorkplace_Click"), Ui.File(file));
                     Assert.True(File.Exists(file));
 
                     Calculator.Constants.Add(new Constant("extra", 1));
+                    Calculator.UserFunctions.Clear();
                     Ui.Answering(() => Ui.Click(w, "miLoadWorkplace_Click"), Ui.File(file));
                     Assert.Equal(builtIn, Calculator.Constants.Count);
+                    Assert.Equal("8", Evaluate(w, "f2(4)"));
 
+                    // A truncated file is refused and leaves the workplace as it was.
                     File.WriteAllBytes(file, new byte[] { 5, 0, 0, 0 });
                     var failed = Ui.Answering(() => Ui.Click(w, "miLoadWorkplace_Click"), Ui.File(file), Ui.Press(DialogResult.OK));
                     Assert.Equal(RES.Get("Errors_WorkplaceLoadFailed"), failed.Single());
+                    Assert.Equal(builtIn, Calculator.Constants.Count);
 
                     Calculator.Constants.Clear();
                     Ui.Answering(() => Ui.Click(w, "miRestore_Click"), Ui.Press(DialogResult.Yes));
