@@ -56,7 +56,7 @@ namespace CalculatorCoreModule
             x = new double[n + 1]; y = new double[n + 1];
             // Заполняем координаты узлов
             x[0] = x1; y[0] = function(x1);
-            for (i = 1; i <= n; i++)
+            for (i = 1; i < n; i++)
             {
                 x[i] = x[i - 1] + step;
                 y[i] = function(x[i]);

@@ -37,7 +37,8 @@ namespace CalculatorCoreModule
 
 		public void Solve()
 		{
-			// The last node is the grid point nearest x_end; for x0 = 0, x_end = 1 the grid has 1001 points.
+			// The last node is the grid point nearest x_end; for x0 = 0, x_end = 1 the grid has 1001
+			// points.
 			n = (int)System.Math.Round((x_end - x0) / h) + 1;
 			x = new double[n];
 			y = new double[n];
