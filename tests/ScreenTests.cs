@@ -275,7 +275,7 @@ namespace CalculatorTests
                     Ui.Click(f, "bNew_Click");
                     for (int i = 0; i < 5; i++)
                         Ui.Call(f, "pGraph_MouseClick", f, new MouseEventArgs(MouseButtons.Left, 1, 40 + 100 * i, 40 + 60 * i, 0));
-                    foreach (string[] edge in new[] { new[] { "1", "2", "1" }, new[] { "2", "3", "2" }, new[] { "1", "3", "5" }, new[] { "3", "4", "1" }, new[] { "2", "1", "0,5" } })
+                    foreach (string[] edge in new[] { new[] { "1", "2", "1" }, new[] { "2", "3", "2" }, new[] { "1", "3", "5" }, new[] { "1", "3", "2" }, new[] { "3", "4", "1" }, new[] { "2", "1", "0,5" } })
                     {
                         Ui.Type(f, "tbFrom", edge[0]);
                         Ui.Type(f, "tbTo", edge[1]);
@@ -287,14 +287,14 @@ namespace CalculatorTests
 
                     Ui.Type(f, "tbStart", "1");
                     Ui.Click(f, "bDistances_Click");
-                    Assert.Equal(new[] { "1: 0", "2: 1 (через 1)", "3: 3 (через 2)", "4: 4 (через 3)" },
+                    Assert.Equal(new[] { "1: 0", "2: 1 (через 1)", "3: 2 (через 1)", "4: 3 (через 3)" },
                         Ui.Text(f, "tbResult").Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries));
                     Ui.Type(f, "tbStart", "4");
                     Ui.Click(f, "bDistances_Click");
                     Assert.StartsWith("1: ∞", Ui.Text(f, "tbResult"));
 
                     Ui.Click(f, "bTree_Click");
-                    // The arc 2→1 opposite 1→2 closes a cycle and stays out of the tree.
+                    // Of 2→1 and the opposite 1→2, and of the parallel arcs 1→3, one each enters the tree.
                     Assert.Equal("Вес минимального остова: 3,5", Ui.Text(f, "tbResult"));
                     Ui.Get<Panel>(f, "pGraph").Refresh();
 
@@ -302,7 +302,7 @@ namespace CalculatorTests
                     Ui.Click(f, "bNew_Click");
                     Ui.Answering(() => Ui.Click(f, "bOpen_Click"), Ui.File(file));
                     Graph g = Ui.Get<Graph>(f, "graph");
-                    Assert.Equal(5, g.E.Count);
+                    Assert.Equal(6, g.E.Count);
                     Assert.Equal("4", g.V[3].name);
 
                     Ui.Type(f, "tbKey", "3");

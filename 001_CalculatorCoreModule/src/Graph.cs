@@ -116,15 +116,14 @@ namespace CalculatorCoreModule
             {
                 int v = (int)sl.GetByIndex(0);
                 sl.RemoveAt(0);
-                ArrayList al = GetNextVerts(v);
-                for (i = 0; i < al.Count; i++)
+                for (i = 0; i < E.Count; i++)
                 {
-                    int j = (int)al[i];
-                    // Edges are followed from v1 to v2 only; if several lines join v and j,
-                    // FindLine returns the first.
-                    if (dr.d[j] > dr.d[v] + FindLine(v, j).w)
+                    Line l = (Line)E[i];
+                    int j = l.v2;
+                    // Edges are followed from v1 to v2 only, each with its own weight.
+                    if (l.v1 == v && dr.d[j] > dr.d[v] + l.w)
                     {
-                        dr.d[j] = dr.d[v] + FindLine(v, j).w;
+                        dr.d[j] = dr.d[v] + l.w;
                         dr.l[j] = v;
                         sl.Add(dr.d[j], j);
                     }
