@@ -238,6 +238,15 @@ namespace CalculatorTests
                 Ui.Click(f, "bSolve_Click");
                 Assert.Equal(2, double.Parse(Ui.Text(f, "tbX")), 3);
                 Assert.NotEqual("0", Ui.Text(f, "tbCounter"));
+
+                // No root, a zero derivative, a singular Jacobian: one message each, and Solve returns.
+                foreach (string[] fg in new[] { new[] { "x^2+1", "" }, new[] { "5", "" }, new[] { "x+y", "2*x+2*y" } })
+                {
+                    Ui.Get<CheckBox>(f, "cbOneEquation").Checked = fg[1] == "";
+                    Ui.Type(f, "tbF", fg[0]);
+                    Ui.Type(f, "tbG", fg[1]);
+                    Assert.Single(Ui.Answering(() => Ui.Click(f, "bSolve_Click"), Ui.Press(DialogResult.OK)));
+                }
                 f.Close();
             });
         }

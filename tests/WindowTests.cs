@@ -52,13 +52,21 @@ namespace CalculatorTests
                 Assert.Equal("6", Evaluate(w, "2+2*2"));
                 Assert.Equal("0,5", Evaluate(w, "sin(30)"));
                 Assert.Equal(Math.Sinh(1).ToString(), Evaluate(w, "sinh(1)"));
+                Assert.Equal("0,005", Evaluate(w, "5 мс"));
+                Assert.Equal("1", Evaluate(w, "log(log(8;2);3)"));
+                Assert.Equal((Math.E - 1).ToString(), Evaluate(w, "e-1"));
+                Assert.Equal("-30,25", Evaluate(w, "-30°15′"));
                 Ui.Click(w, "rRad_Click");
                 Assert.Equal("1", Evaluate(w, "cos(0)"));
+                // A number without a degree mark is no angle.
+                Assert.Equal("-5", Evaluate(w, "- 5"));
                 Assert.Contains("2+2*2=6", History.obj.Text);
                 var messages = Ui.Answering(() => Evaluate(w, "2+"), Ui.Press(DialogResult.OK));
                 Assert.Equal("ERR", Ui.Text(w, "tbRes"));
                 Assert.Single(messages);
                 Assert.DoesNotContain("2+=", History.obj.Text);
+                Assert.Single(Ui.Answering(() => Evaluate(w, "5+(1)(2)"), Ui.Press(DialogResult.OK)));
+                Assert.Equal("ERR", Ui.Text(w, "tbRes"));
                 // The menu item runs the same evaluation.
                 Ui.Type(w, "tbExpression", "3*3");
                 Ui.Get<ToolStripMenuItem>(w, "miCountExpression").PerformClick();
@@ -234,17 +242,18 @@ namespace CalculatorTests
                 ConstantsForm f = new ConstantsForm();
                 f.Show();
                 int count = Calculator.Constants.Count;
-                Ui.Type(f, "tbName", "myc");
+                // E alone is a name, not an exponent without a number.
+                Ui.Type(f, "tbName", "E");
                 Ui.Type(f, "tbValue", "2,5");
                 Ui.Type(f, "tbDescr", "моя");
                 Ui.Click(f, "bAdd_Click");
                 Assert.Equal(count + 1, Calculator.Constants.Count);
-                Assert.Equal("5", Evaluate(w, "myc*2"));
+                Assert.Equal("5", Evaluate(w, "E*2"));
 
                 // A bad name and a taken name are refused with a message.
                 Ui.Type(f, "tbName", "1abc");
                 var m1 = Ui.Answering(() => Ui.Click(f, "bAdd_Click"), Ui.Press(DialogResult.OK));
-                Ui.Type(f, "tbName", "myc");
+                Ui.Type(f, "tbName", "E");
                 var m2 = Ui.Answering(() => Ui.Click(f, "bAdd_Click"), Ui.Press(DialogResult.OK));
                 Assert.Equal(RES.Get("Errors_InvalidName"), m1.Single());
                 Assert.Equal(RES.Get("Errors_ConstNamesMustBeUnique"), m2.Single());
@@ -258,7 +267,7 @@ namespace CalculatorTests
                 Assert.Equal(4, Calculator.Constants[count].value);
                 list.Items[count].Selected = true;
                 Ui.Click(f, "bDelete_Click");
-                Assert.Equal(-1, Constant.FindConstant("myc"));
+                Assert.Equal(-1, Constant.FindConstant("E"));
                 f.Close();
                 w.Close();
             });
@@ -359,6 +368,13 @@ namespace CalculatorTests
                     Ui.Answering(() => Ui.Click(w, "miLoadWorkplace_Click"), Ui.File(file));
                     Assert.Equal(builtIn, Calculator.Constants.Count);
                     Assert.Equal("8", Evaluate(w, "f2(4)"));
+
+                    // A save that fails partway leaves the file saved before.
+                    Calculator.Constants.Add(new Constant());
+                    var overwrite = Ui.Answering(() => Ui.Click(w, "miSaveWorkplace_Click"), Ui.File(file), Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK));
+                    Assert.Equal(2, overwrite.Count);
+                    Assert.True(Calculator.LoadWorkplace(file));
+                    Assert.Equal(builtIn, Calculator.Constants.Count);
 
                     // A truncated file is refused and leaves the workplace as it was.
                     File.WriteAllBytes(file, new byte[] { 5, 0, 0, 0 });

@@ -134,6 +134,8 @@ namespace CalculatorCoreModule
         public double Root(double u, ref double r2)
         {
             double d = 0;
+            // A straight line has one root.
+            if (type == ApproxType.LINEAR) return r2 = (u - b0) / b1;
             d = b * b - 4 * a * (c - u);
             r2 = (-b - Math.Sqrt(d)) / (2 * a);
             return ((-b + Math.Sqrt(d)) / (2 * a));

@@ -24,9 +24,9 @@ namespace CalculatorCoreModule
         /// <summary>Сохранение рабочего пространства в файл</summary>
         public static void SaveWorkplace(string f)
         {
-            // FileMode.Create truncates an existing file. If a write fails partway, the old file
-            // is already lost and the stream is left open.
-            FileStream fs = new FileStream(f, FileMode.Create);
+            // The workplace is written to memory first, so a write that fails partway leaves the
+            // old file as it was and no stream open.
+            MemoryStream fs = new MemoryStream();
             BinaryWriter bw = new BinaryWriter(fs);
             int i; 
             // Записываем количество констант
@@ -63,6 +63,7 @@ namespace CalculatorCoreModule
                 bw.Write((string)Units[i].descr);
             }
             bw.Close();
+            File.WriteAllBytes(f, fs.ToArray());
         }
 
         /// <summary>Загрузка рабочего пространства из файла</summary>
@@ -173,7 +174,7 @@ namespace CalculatorCoreModule
             Constants.Add(new Constant("M_E", 5.976E+24, "Масса Земли, кг"));
             Constants.Add(new Constant("DA", 149598000000.0, "Расстояние от Земли до Солнца (астрономическая единица), м"));
             Constants.Add(new Constant("STEFAN", 5.67E-08, "Постоянная Стефена-Больцмана"));
-            Constants.Add(new Constant("С_VIN", 0.0029, "Постоянная Вина, м*К"));
+            Constants.Add(new Constant("C_VIN", 0.0029, "Постоянная Вина, м*К"));
             Constants.Add(new Constant("RR", 3.29E+15, "Постоянная Ридберга, 1/с"));
             Constants.Add(new Constant("a_B", 5.29E-11, "Радиус Боровской орбиты, м"));
             Constants.Add(new Constant("LC", 2.43E-12, "Длина волны Комптона, м"));
@@ -185,11 +186,11 @@ namespace CalculatorCoreModule
             Constants.Add(new Constant("T_Cu", 1373.0, "Температура плавления Меди, К"));
             Constants.Add(new Constant("T_Pb", 600.0, "Температура плавления Свинца, К"));
             Constants.Add(new Constant("T_ST", 1573.0, "Температура плавления стали, К"));
-            Constants.Add(new Constant("с_Al", 896.0, "Удельная теплоемкость Алюминия, Дж/(кг*К)"));
-            Constants.Add(new Constant("с_Fe", 500.0, "Удельная теплоемкость чистого железа, Дж/(кг*К)"));
-            Constants.Add(new Constant("с_Cu", 395.0, "Удельная теплоемкость Меди, Дж/(кг*К)"));
-            Constants.Add(new Constant("с_Pb", 126.0, "Удельная теплоемкость Свинца, Дж/(кг*К)"));
-            Constants.Add(new Constant("с_ST", 460.0, "Удельная теплоемкость стали, Дж/(кг*К)"));
+            Constants.Add(new Constant("c_Al", 896.0, "Удельная теплоемкость Алюминия, Дж/(кг*К)"));
+            Constants.Add(new Constant("c_Fe", 500.0, "Удельная теплоемкость чистого железа, Дж/(кг*К)"));
+            Constants.Add(new Constant("c_Cu", 395.0, "Удельная теплоемкость Меди, Дж/(кг*К)"));
+            Constants.Add(new Constant("c_Pb", 126.0, "Удельная теплоемкость Свинца, Дж/(кг*К)"));
+            Constants.Add(new Constant("c_ST", 460.0, "Удельная теплоемкость стали, Дж/(кг*К)"));
             Constants.Add(new Constant("L_Al", 210.0, "Теплопроводность Алюминия, Вт/(м*К)"));
             Constants.Add(new Constant("L_Fe", 58.7, "Теплопроводность чистого железа, Вт/(м*К)"));
             Constants.Add(new Constant("L_Q", 1.37, "Теплопроводность кварца, Вт/(м*К)"));
@@ -284,7 +285,7 @@ namespace CalculatorCoreModule
             Units.Add(new Unit(5, "ч", 3600.0));
             Units.Add(new Unit(5, "сут", 86400.0));
             Units.Add(new Unit(5, "год", 31600000.0));
-            Units.Add(new Unit(5, "мс", 0.000001));
+            Units.Add(new Unit(5, "мс", 0.001));
             Units.Add(new Unit(5, "нс", 0.000000001));
             UnitCats.Add(new UnitCategory(6, "Сила"));
             Units.Add(new Unit(6, "Н", 1.0));

@@ -103,7 +103,7 @@ namespace CalculatorCoreModule
 			int i;
 			Pen pn=pen;
 
-			Brush b=new SolidBrush(Color.Black);
+			Brush b=Brushes.Black;
 
 			g.TranslateTransform(0, h);
 			g.ScaleTransform(1, -1);
@@ -125,8 +125,8 @@ namespace CalculatorCoreModule
 
 			// Horizontal axis sits where Y equals 0. With MinY = -5, MaxY = 5, h = 200 it lands at
 			// 100, mid-height.
-			g.DrawLine(new Pen(Color.Black), 0, -MinY * h / (MaxY-MinY), w, -MinY * h / (MaxY-MinY));
-			g.DrawLine(new Pen(Color.Black), -MinX * w / (MaxX-MinX), 0, -MinX * w / (MaxX-MinX), h);
+			g.DrawLine(Pens.Black, 0, -MinY * h / (MaxY-MinY), w, -MinY * h / (MaxY-MinY));
+			g.DrawLine(Pens.Black, -MinX * w / (MaxX-MinX), 0, -MinX * w / (MaxX-MinX), h);
 
 			for(i = 0; i < points.Count; i++)
 			{
@@ -165,7 +165,7 @@ namespace CalculatorCoreModule
 			Pen p0 = new Pen(Color.Gray);
 			p0.DashStyle = DashStyle.Dash;
 			
-			Font f= new Font(new FontFamily("Times New Roman"), 8);
+			Font f= new Font("Times New Roman", 8);
 			for( x = 0; x < w; x += 50)
 			{
 				g.DrawLine(p0, x, 0, x, h);
@@ -181,6 +181,8 @@ namespace CalculatorCoreModule
 			}
 
 			g.DrawString(MaxY.ToString("F2"), f, b, -MinX * w / (MaxX-MinX), 0);
+			p0.Dispose();
+			f.Dispose();
 		} 
 
 		/// <summary>

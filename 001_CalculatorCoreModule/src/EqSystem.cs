@@ -14,6 +14,10 @@ namespace CalculatorCoreModule
         /// O(h) error regardless of prec.
         /// </summary>
         public const double h = 0.05;
+        /// <summary>
+        /// Iterations after which a start that diverges or oscillates is given up.
+        /// </summary>
+        public const int MaxIterations = 1000;
         
         public double prec;
         public int counter = 0;
@@ -57,8 +61,8 @@ namespace CalculatorCoreModule
             return (Formula.CountFunction(func_g, v.x, v.y + h) - Formula.CountFunction(func_g, v.x, v.y)) / h;
         }
         /// <summary>
-        /// Iterates until both corrections fall below prec; there is no iteration cap, so a
-        /// diverging start never returns.
+        /// Iterates until both corrections fall below prec. A singular Jacobian, a step that is
+        /// not a number, or MaxIterations reached throws "Не возможно найти решение".
         /// </summary>
         public Vector Solve(Vector xs)
         {
@@ -80,10 +84,9 @@ namespace CalculatorCoreModule
                     EqS.b[0] = -f(x_k);
                     EqS.b[1] = -g(x_k);
                     bool b = EqS.Gauss();// вычисляем коэффициенты при производных
-                    // Iteration still continues with whatever Gauss left in x after this message.
-                    if (!b) MessageBox.Show("Не возможно найти решение");
                     dx = EqS.x[0];
                     dy = EqS.x[1];
+                    if (!b || Diverged(dx + dy)) throw new Exception("Не возможно найти решение");
                     if ((Math.Abs(dx) < prec) && (Math.Abs(dy) < prec)) break;// проверяем да/нет
                     x_k.x += dx;
                     x_k.y += dy;
@@ -97,12 +100,18 @@ namespace CalculatorCoreModule
                 {
                     // One-variable Newton step; fx near zero makes the step huge or infinite.
                     dx = -f(x_k)/fx(x_k);
+                    if (Diverged(dx)) throw new Exception("Не возможно найти решение");
                     if (Math.Abs(dx) < prec) break;
                     x_k.x += dx;
                     counter++;
                 }
                 return x_k;
             }
+        }
+        // A step that is not a finite number, or too many steps, means no root is reached.
+        bool Diverged(double step)
+        {
+            return double.IsNaN(step) || double.IsInfinity(step) || counter >= MaxIterations;
         }
     }
 }

@@ -245,18 +245,24 @@ namespace CalculatorCoreModule
 				
 			}
 			// A trailing number with no mark is used only when no degree mark was seen; text left
-			// after a minute or degree mark is dropped.
+			// after a minute or degree mark is dropped. Text that is no number is no literal.
 			if(st != "")
 			{
 				if(stage == 0)
 					res=double.TryParse(st, out d);
+				if(!res)
+				{
+					val=0;
+					return false;
+				}
 				st="";
 			}
 			
-			// 30°15′36″ gives 30 + 15/60 + 36/3600 = 30.26 degrees.
-			d+=(m/60+s/3600);
+			// 30°15′36″ gives 30 + 15/60 + 36/3600 = 30.26 degrees; -30°15′ gives -30.25.
+			d+=(str[0] == '-' ? -1 : 1)*(m/60+s/3600);
 			
-			if(!UseDegrees)
+			// Only a value with a degree mark is an angle.
+			if(!UseDegrees && stage > 0)
 			{
 				d=Calculator.DegToRadian(d);
 			}
@@ -507,7 +513,7 @@ namespace CalculatorCoreModule
                     if (c == '-')
                     {
                         //возможно, это знак числа
-                        if ((temp[i - 1] == 'E') || (temp[i - 1] == 'e'))
+                        if (((temp[i - 1] == 'E') || (temp[i - 1] == 'e')) && i > 1 && Char.IsDigit(temp[i - 2]))
                         {
                             //да, знак
                             s += c;
@@ -864,10 +870,10 @@ namespace CalculatorCoreModule
 					}
 					else if (et == Expression.ARGS)
 					{
-						// Only the first ';' splits the arguments. count tracks nested brackets,
-						// so a ')' closes the call only at depth 0; anything after that ')' is
-						// ignored.
-						if (c == ';' && IsSecond == 0)
+						// Only the first ';' outside nested brackets splits the arguments. count
+						// tracks nested brackets, so a ')' closes the call only at depth 0;
+						// anything after that ')' is ignored.
+						if (c == ';' && IsSecond == 0 && count == 0)
 						{
 							cf1 = ParseString(new string(arr, st, cur));
 							IsSecond = 1;
@@ -907,8 +913,7 @@ namespace CalculatorCoreModule
 			}
 			else
 			{
-				MessageBox.Show("Ошибка: Неопознанный элемент формулы");
-				return TreeElement.NewConstant("0");
+				throw (new Exception("Ошибка: Неопознанный элемент формулы"));
 			}
 		}
 		

@@ -200,48 +200,50 @@ namespace CalculatorCoreModule
         public void Save(string file)
         {
             FileStream fs = new FileStream(file, FileMode.Create);
-            BinaryWriter bw = new BinaryWriter(fs);
-            bw.Write(n);
-            for (int i = 0; i < n; i++)
+            using (BinaryWriter bw = new BinaryWriter(fs))
             {
-                bw.Write(V[i].name);
-                bw.Write(V[i].x);
-                bw.Write(V[i].y);
+                bw.Write(n);
+                for (int i = 0; i < n; i++)
+                {
+                    bw.Write(V[i].name);
+                    bw.Write(V[i].x);
+                    bw.Write(V[i].y);
+                }
+                bw.Write(E.Count);
+                for (int i = 0; i < E.Count; i++)
+                {
+                    bw.Write(((Line)E[i]).key);
+                    bw.Write(((Line)E[i]).v1);
+                    bw.Write(((Line)E[i]).v2);
+                    bw.Write(((Line)E[i]).w);
+                }
             }
-            bw.Write(E.Count);
-            for (int i = 0; i < E.Count; i++)
-            {
-                bw.Write(((Line)E[i]).key);
-                bw.Write(((Line)E[i]).v1);
-                bw.Write(((Line)E[i]).v2);
-                bw.Write(((Line)E[i]).w);
-            }
-            bw.Close();
         }
         public Graph(string s)
         {
             FileStream fs = new FileStream(s, FileMode.Open);
-            BinaryReader br = new BinaryReader(fs);
-            n = br.ReadInt32();
-            V = new Vertex[n];
-            for (int i = 0; i < n; i++)
+            using (BinaryReader br = new BinaryReader(fs))
             {
-                V[i].name = br.ReadString();
-                V[i].x = br.ReadSingle();
-                V[i].y = br.ReadSingle();
+                n = br.ReadInt32();
+                V = new Vertex[n];
+                for (int i = 0; i < n; i++)
+                {
+                    V[i].name = br.ReadString();
+                    V[i].x = br.ReadSingle();
+                    V[i].y = br.ReadSingle();
+                }
+                int reclines = br.ReadInt32();
+                E = new ArrayList(reclines);
+                for (int i = 0; i < reclines; i++)
+                {
+                    Line l = new Line();
+                    l.key = br.ReadInt32();
+                    l.v1 = br.ReadInt32();
+                    l.v2 = br.ReadInt32();
+                    l.w = br.ReadDouble();
+                    E.Add(l);
+                }
             }
-            int reclines = br.ReadInt32();
-            E = new ArrayList(reclines);
-            for (int i = 0; i < reclines; i++)
-            {
-                Line l = new Line();
-                l.key = br.ReadInt32();
-                l.v1 = br.ReadInt32();
-                l.v2 = br.ReadInt32();
-                l.w = br.ReadDouble();
-                E.Add(l);
-            }
-            br.Close();
         }
         public void Draw(Graphics gr)
         {

@@ -33,9 +33,9 @@ namespace CalculatorCoreModule.Common
     }
 
     public static void WriteResourceData(string name, string val, TextWriter target) {
-      target.Write("  <data name=\""); target.Write(name); target.WriteLine("\" xml:space=\"preserve\">");
-      // Name and value are written raw, so '<', '&' or '"' in the table produce invalid XML.
-      target.Write("    <value>"); target.Write(val); target.WriteLine("</value>");
+      // Name and value are escaped, so '<', '&' or '"' in the table stay valid XML.
+      target.Write("  <data name=\""); target.Write(System.Security.SecurityElement.Escape(name)); target.WriteLine("\" xml:space=\"preserve\">");
+      target.Write("    <value>"); target.Write(System.Security.SecurityElement.Escape(val)); target.WriteLine("</value>");
       target.WriteLine("  </data>");
     }
 
