@@ -154,6 +154,17 @@ namespace CalculatorTests
                 Assert.Equal(2.25, Eval("interp(1,5)"), 9);
                 Assert.Equal(3, Eval("deriv(1,5)"), 9);
 
+                // A bad cell keeps the table set before.
+                DataGridView grid = Ui.Get<DataGridView>(f, "gFunc");
+                grid.Rows[1].Cells[1].Value = "один";
+                Assert.Single(Ui.Answering(() => Ui.Click(f, "bSetFunc_Click"), Ui.Press(DialogResult.OK)));
+                Assert.Equal(2.25, Eval("interp(1,5)"), 9);
+                // x in the millions: the plot is sampled in a bounded number of steps.
+                Ui.Answering(() => Ui.Click(f, "bInsertText_Click"), PasteTable("0;0" + Environment.NewLine + "2000000;2"));
+                Ui.Type(f, "tbN", "1");
+                Ui.Click(f, "bSetFunc_Click");
+                Assert.Equal(1, Eval("interp(1000000)"), 9);
+
                 // A line without two cells: the grid is cleared and the message shown.
                 var messages = Ui.Answering(() => Ui.Click(f, "bInsertText_Click"), PasteTable("1;1" + Environment.NewLine + "2"), Ui.Press(DialogResult.OK));
                 Assert.Contains("2", messages.Single());
@@ -183,6 +194,10 @@ namespace CalculatorTests
                     Assert.Equal(5, Eval("approx(2)"), 9);
                     Ui.Get<RadioButton>(f, "radioLinear").Checked = true;
                     Ui.Click(f, "bSetData_Click");
+                    Assert.Equal(6, Eval("approx(2)"), 9);
+                    // A bad cell keeps the fit made before.
+                    Ui.Get<DataGridView>(f, "gFunc").Rows[0].Cells[0].Value = "";
+                    Assert.Single(Ui.Answering(() => Ui.Click(f, "bSetData_Click"), Ui.Press(DialogResult.OK)));
                     Assert.Equal(6, Eval("approx(2)"), 9);
                     f.Close();
                 });

@@ -301,6 +301,11 @@ namespace CalculatorTests
                 var bad = Ui.Answering(() => Ui.Click(units, "bAddUnit_Click"), Ui.Press(DialogResult.OK));
                 Assert.Equal(RES.Get("Errors_InvalidNumber"), bad.Single());
                 Assert.Equal("2133,6", Evaluate(w, "2 верста"));
+                Ui.Type(units, "tbUnitName", "км");
+                Ui.Type(units, "tbKoeff", "1000");
+                var taken = Ui.Answering(() => Ui.Click(units, "bAddUnit_Click"), Ui.Press(DialogResult.OK));
+                Assert.Equal(RES.Get("Errors_NamesMustBeUnique"), taken.Single());
+                Assert.Single(Calculator.Units, u => u.name == "км");
 
                 ListView list = Ui.Get<ListView>(units, "listView1");
                 list.Items[1].Selected = true;
@@ -311,6 +316,17 @@ namespace CalculatorTests
                 Ui.Click(units, "bDeleteUnit_Click");
                 Assert.Single(list.Items);
                 units.Close();
+
+                // The list shows the first category's units, whatever its id.
+                Calculator.UnitCats.Reverse();
+                units = new UnitsForm();
+                units.Show();
+                list = Ui.Get<ListView>(units, "listView1");
+                Assert.Equal("верста", list.Items.Cast<ListViewItem>().Single().Text);
+                Ui.Answering(() => Ui.Click(units, "bCats_Click"), Ui.Press(DialogResult.Cancel));
+                Assert.Equal("верста", list.Items.Cast<ListViewItem>().Single().Text);
+                units.Close();
+                Calculator.UnitCats.Reverse();
 
                 // "No" moves the category's units to the first category; "Yes" deletes them.
                 ListBox lb = Ui.Get<ListBox>(cats, "listBox1");

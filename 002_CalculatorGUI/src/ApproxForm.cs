@@ -43,14 +43,15 @@ namespace CalculatorGUI
                 // stay unchanged.
                 s = gFunc.Rows.Count - 1;
                 if (s <= 0) { return; }
-                Calculator.app = new Approx(s);
+                Approx app = new Approx(s);
                 for (i = 0; i < s; i++){
                     // Cell values are read as strings and parsed with the current culture, so the
                     // decimal separator must match it. An empty or unparsable cell throws and is
-                    // reported by the catch below.
-                    Calculator.app.x[i] = Double.Parse((string)gFunc.Rows[i].Cells[0].Value);
-                    Calculator.app.y[i] = Double.Parse((string)gFunc.Rows[i].Cells[1].Value);
+                    // reported by the catch below, and the fit made before stays in use.
+                    app.x[i] = Double.Parse((string)gFunc.Rows[i].Cells[0].Value);
+                    app.y[i] = Double.Parse((string)gFunc.Rows[i].Cells[1].Value);
                 }
+                Calculator.app = app;
                 if (radioParab.Checked){
                     Calculator.app.GetParab();
                 }else{
@@ -58,7 +59,7 @@ namespace CalculatorGUI
                 }
                 // mX is the largest x and bX the smallest; both diagrams share these bounds and
                 // the y range so the points and the curve line up.
-                float X, mX = (float)Calculator.app.x.Max(), bX = (float)Calculator.app.x.Min();
+                float mX = (float)Calculator.app.x.Max(), bX = (float)Calculator.app.x.Min();
                 d1=new Diagram((float)mX,(float)Calculator.app.y.Max(),DiagramStyle.POINTS);
                 d1.MinX =(float) bX;
                 d1.MinY = (float)Calculator.app.y.Min();
@@ -66,9 +67,9 @@ namespace CalculatorGUI
                 d2=new Diagram((float)mX,(float)Calculator.app.y.Max(),DiagramStyle.POLYGON);
                 d2.MinX = (float)bX;
                 d2.MinY = (float)Calculator.app.y.Min();
-                // The curve is sampled every 0.05 in x across the data range; for x from 0 to 1
-                // that is about 21 points.
-                for (X=bX; X<=mX; X=X+0.05f) d2.AddPoint(X,(float)Calculator.app.Value(X));
+                // The curve is sampled every 0.05 in x across the data range, or in 200 steps over
+                // a wider one; for x from 0 to 1 that is about 21 points.
+                for (double X=bX; X<=mX; X+=Math.Max((mX-bX)/200.0, 0.05)) d2.AddPoint((float)X,(float)Calculator.app.Value(X));
                 d2.CurrentPen = new Pen(Color.Red);
                 Invalidate();  
                 panel1.Invalidate();         
@@ -146,7 +147,7 @@ namespace CalculatorGUI
 
         private void bHelp_Click(object sender, EventArgs e)
         {
-            Form1.ShellExecute(0, "open", "help\\processing.htm", "", "", 1);
+            Form1.ShellExecute(0, "open", Path.Combine(Application.StartupPath, "help\\processing.htm"), "", "", 1);
         }
 
         private void bClose_Click(object sender, EventArgs e)
@@ -156,18 +157,20 @@ namespace CalculatorGUI
 
         private void bInsertText_Click(object sender, EventArgs e)
         {
-            formInsertText frm = new formInsertText();
-            if (frm.ShowDialog(this) != DialogResult.Cancel)
+            using (formInsertText frm = new formInsertText())
             {
-                try
+                if (frm.ShowDialog(this) != DialogResult.Cancel)
                 {
-                    frm.GetTable(gFunc);
-                }
-                catch (Exception ex)
-                {
-                    // A table that failed to parse is cleared rather than left partly filled.
-                    gFunc.Rows.Clear();
-                    MessageBox.Show(this, ex.Message, RES.Messages_Error);
+                    try
+                    {
+                        frm.GetTable(gFunc);
+                    }
+                    catch (Exception ex)
+                    {
+                        // A table that failed to parse is cleared rather than left partly filled.
+                        gFunc.Rows.Clear();
+                        MessageBox.Show(this, ex.Message, RES.Messages_Error);
+                    }
                 }
             }
         }
@@ -182,10 +185,10 @@ namespace CalculatorGUI
                 fd.Filter = "Файлы *.txt; *.csv|*.txt; *.csv|Все файлы|*.*";
                 if (fd.ShowDialog(this) == DialogResult.OK)
                 {
-                    TextReader tr = new StreamReader(fd.FileName);
                     // The whole file is read and parsed in one go, by the same table parser that
                     // the text dialog uses.
-                    formInsertText.GetTable(gFunc, tr.ReadToEnd());
+                    using (TextReader tr = new StreamReader(fd.FileName))
+                        formInsertText.GetTable(gFunc, tr.ReadToEnd());
                 }
             }
             catch (Exception ex)

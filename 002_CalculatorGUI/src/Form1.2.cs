@@ -280,9 +280,8 @@ namespace CalculatorGUI
 				if (ofn.ShowDialog (this) == DialogResult.OK)
 				{
 					// Loading only replaces the text; evaluation waits for the calculate button.
-					StreamReader reader = new StreamReader(ofn.FileName);
-					tbExpressionList.Text = reader.ReadToEnd();
-					reader.Close ();
+					using (StreamReader reader = new StreamReader(ofn.FileName))
+						tbExpressionList.Text = reader.ReadToEnd();
 				}
 			}
 			catch (Exception ex)
@@ -297,10 +296,9 @@ namespace CalculatorGUI
 			{
 				if (saveFileDialog1.ShowDialog (this) == DialogResult.OK)
 				{
-					StreamWriter wr = new StreamWriter(saveFileDialog1.FileName);
 					// WriteLine appends a line break, so each save adds one after the text.
-					wr.WriteLine (tbExpressionList.Text);
-					wr.Close();
+					using (StreamWriter wr = new StreamWriter(saveFileDialog1.FileName))
+						wr.WriteLine (tbExpressionList.Text);
 				}
 			}
 			catch (Exception ex)
@@ -311,8 +309,8 @@ namespace CalculatorGUI
 
 		private void bHelp_Click(object sender, System.EventArgs e)
 		{
-			// The help path is relative, so it resolves against the current working directory.
-			Form1.ShellExecute (0, "open", "help\\lists.htm", "", "", 1);
+			// The help lies beside the exe, whatever the current working directory.
+			Form1.ShellExecute (0, "open", Path.Combine(Application.StartupPath, "help\\lists.htm"), "", "", 1);
 		}
 	}
 

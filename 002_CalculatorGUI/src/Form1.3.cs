@@ -800,7 +800,7 @@ namespace CalculatorGUI
         private void miHelp_Click(object sender, EventArgs e)
         {
             Directory.GetCurrentDirectory();
-            ShellExecute(0, "open", "help\\index.htm", "", "", 1);
+            ShellExecute(0, "open", AppDirectory() + "help\\index.htm", "", "", 1);
         }
 
         private void miOnlineHelp_Click(object sender, EventArgs e)
@@ -815,7 +815,7 @@ namespace CalculatorGUI
 
         private void miLicense_Click(object sender, EventArgs e)
         {
-            ShellExecute(0, "open", "license.txt", "", "", 1);
+            ShellExecute(0, "open", AppDirectory() + "license.txt", "", "", 1);
         }
 
         /// <summary>

@@ -93,7 +93,7 @@ namespace CalculatorGUI
 			int i = 0;
 			
 			Pen pn1 = pen;
-			Brush br = new SolidBrush(Color.Black);
+			Brush br = Brushes.Black;
 			
 			// Flip the Y axis so larger values are drawn higher; the transform is reset before the
 			// grid text so labels are not mirrored.
@@ -108,8 +108,8 @@ namespace CalculatorGUI
 			if (MinX == MaxX){ MaxX = MinX+1; }
 			
 			// The X axis is drawn where y=0 maps, e.g. MinY=-5, MaxY=5, h=200 puts it at 100.
-			g.DrawLine(new Pen(Color.Black), 0, (-MinY)*h / (MaxY- MinY), w, (-MinY)*h / (MaxY- MinY));
-			g.DrawLine(new Pen(Color.Black), (-MinX)*w / (MaxX - MinX), 0, (-MinX)*w / (MaxX - MinX), h);
+			g.DrawLine(Pens.Black, 0, (-MinY)*h / (MaxY- MinY), w, (-MinY)*h / (MaxY- MinY));
+			g.DrawLine(Pens.Black, (-MinX)*w / (MaxX - MinX), 0, (-MinX)*w / (MaxX - MinX), h);
 			
 			for (i = 0; i < points.Count; i++)
 			{
@@ -140,7 +140,7 @@ namespace CalculatorGUI
 			
 			Pen p1 = new Pen (Color.Gray);
 			p1.DashStyle = DashStyle.Dash;
-			Font f1 = new Font (new FontFamily("Times New Roman"),8);
+			Font f1 = new Font ("Times New Roman",8);
 			// Grid lines every 50 pixels; each label converts the pixel back to a data value, e.g.
 			// v=50, w=200, X range 0..4 gives 1.00.
 			for (v = 0; v < w; v += 50)
@@ -154,6 +154,8 @@ namespace CalculatorGUI
 				g.DrawString ((b/h*(MaxY-MinY)+MinY).ToString("F2"), f1, br, (-MinX)*w / (MaxX- MinX), h-b);
 			}
 			g.DrawString(MaxY.ToString("F2"), f1, br, (-MinX)*w / (MaxX- MinX), 0);
+			p1.Dispose();
+			f1.Dispose();
 		}
 			
 		/// <summary>

@@ -27,7 +27,6 @@ namespace CalculatorGUI
             try
             {
                 n = int.Parse(this.tbN.Text);
-                Calculator.InterpN = n;
                 // The grid keeps a blank row for new entries at the bottom, so it is not counted
                 // as a point.
                 int N = gFunc.Rows.Count-1;
@@ -35,14 +34,16 @@ namespace CalculatorGUI
                 // changes and ready keeps its previous value.
                 if (N <= 1 || n <= 0)
                     return;
-                Calculator.it = new Inter(N);
+                Inter it = new Inter(N);
                 for (int i = 0; i < N; i++)
                 {
                     // Cells are cast to string before parsing, so a blank or badly formatted cell
-                    // throws. The error is caught below and ready is not set.
-                    Calculator.it.x[i] = double.Parse((string)(gFunc.Rows[i].Cells[0].Value));
-                    Calculator.it.y[i] = double.Parse((string)(gFunc.Rows[i].Cells[1].Value));
+                    // throws. The error is caught below, and the table set before stays in use.
+                    it.x[i] = double.Parse((string)(gFunc.Rows[i].Cells[0].Value));
+                    it.y[i] = double.Parse((string)(gFunc.Rows[i].Cells[1].Value));
                 }
+                Calculator.it = it;
+                Calculator.InterpN = n;
                 // The diagrams use the extremes of the data points as axis bounds. The fitted
                 // curve between points may go outside them.
                 float m1 = (float)Calculator.it.x.Max();
@@ -61,10 +62,10 @@ namespace CalculatorGUI
                 {
                     d1.AddPoint((float)Calculator.it.x[i], (float)Calculator.it.y[i]);
                 }
-                // The curve is sampled at a fixed step in x units. For example, x from 0 to 10
-                // gives 200 samples, whatever the scale of the data.
-                float jstep = 0.05f;
-                for (float j = m2; j < m1; j += jstep)
+                // The curve is sampled every 0.05 in x, or in 200 steps over a wider range: x from
+                // 0 to 10 gives 200 samples, and so does x from 0 to 1000000.
+                double jstep = Math.Max((m1 - m2) / 200.0, 0.05);
+                for (double j = m2; j < m1; j += jstep)
                 {
                     d2.AddPoint((float)j, (float)Calculator.it.Interpol(j, n));
                 }
@@ -208,20 +209,21 @@ namespace CalculatorGUI
         }
 		
 		private void bHelp_Click(object sender, EventArgs e) {
-			Form1.ShellExecute(0, "open", @"help\processing.htm", "", "", 1);
+			Form1.ShellExecute(0, "open", Path.Combine(Application.StartupPath, @"help\processing.htm"), "", "", 1);
 		}
 
         private void bInsertText_Click(object sender, EventArgs e) {
-            formInsertText fit = new formInsertText();
-            if (fit.ShowDialog(this) == DialogResult.Cancel)
-                return;
-            try {
-                fit.GetTable(this.gFunc);
-            } catch (Exception ex) {
-                // The table is cleared when an import fails, so a partial import is never left in
-                // the grid.
-                this.gFunc.Rows.Clear();
-                MessageBox.Show(this, ex.Message, RES.Messages_Error);
+            using (formInsertText fit = new formInsertText()) {
+                if (fit.ShowDialog(this) == DialogResult.Cancel)
+                    return;
+                try {
+                    fit.GetTable(this.gFunc);
+                } catch (Exception ex) {
+                    // The table is cleared when an import fails, so a partial import is never left
+                    // in the grid.
+                    this.gFunc.Rows.Clear();
+                    MessageBox.Show(this, ex.Message, RES.Messages_Error);
+                }
             }
         }
 

@@ -177,10 +177,10 @@ namespace CalculatorGUI
 		private void bAddCat_Click( object sender, System.EventArgs e )
 		{
 			string s = tbCatName.Text;
+			s = s.Trim();
 			if( s == "" )
 				return;
 
-			s = s.Trim();
 			NewCategory( s );
 		}
 

@@ -291,10 +291,10 @@ namespace CalculatorGUI
 			ApplyLocalization();
 			UpdateCats();
 			// Setting the index raises cbCats_SelectedIndexChanged, which fills the list from the
-			// first category. UpdateUnits(0) then shows the units with CatID 0. This needs at
-			// least one category.
+			// first category. UpdateUnits then shows the units of that same category. This needs
+			// at least one category.
 			cbCats.SelectedIndex = 0;
-			UpdateUnits(0);
+			UpdateUnits(Calculator.UnitCats[0].CatID);
 			bSelect.Enabled = false;
 			InsertionText = string.Empty;
 		}
@@ -305,7 +305,7 @@ namespace CalculatorGUI
 			ApplyLocalization();
 			UpdateCats();
 			cbCats.SelectedIndex = 0;
-			UpdateUnits(0);
+			UpdateUnits(Calculator.UnitCats[0].CatID);
 			if( sel == false )
 			{
 				bSelect.Enabled = false;
@@ -455,6 +455,13 @@ namespace CalculatorGUI
 				return;
 			}
 
+			// Symbols are unique across all categories, as an edit requires.
+			if( FindUnit(tbUnitName.Text) >= 0 )
+			{
+				RES.ErrorMsg(this,"Errors_NamesMustBeUnique");
+				return;
+			}
+
 			int cat = Calculator.UnitCats[cbCats.SelectedIndex].CatID;
 
 			// A negative CatID is stored as 0.
@@ -539,13 +546,13 @@ namespace CalculatorGUI
 
 		private void bCats_Click( object sender, System.EventArgs e )
 		{
-			var ucf = new UnitCatsForm();
-			ucf.ShowDialog(this);
+			using( var ucf = new UnitCatsForm() )
+				ucf.ShowDialog(this);
 			this.UpdateCats();
 			// The categories dialog may have removed or added entries, so the view returns to the
 			// first category.
 			this.cbCats.SelectedIndex = 0;
-			this.UpdateUnits(0);
+			this.UpdateUnits(Calculator.UnitCats[0].CatID);
 		}
 
 

@@ -267,8 +267,8 @@ namespace CalculatorGUI.Programming
 			compilerParameters.GenerateInMemory = true;
 			var results = provider.CompileAssemblyFromSource(compilerParameters, code);
 
-			// Errors also holds warnings, so a warning alone rejects the code.
-			if (results.Errors.Count > 0)
+			// Errors also holds warnings; only a real error rejects the code.
+			if (results.Errors.HasErrors)
 			{
 				var sb = new StringBuilder();
 				sb.AppendLine("C# compilation failed! Errors: ");

@@ -20,8 +20,8 @@ namespace CalculatorGUI.Programming {
             CompilerParameters cp = new CompilerParameters(new string[] { "mscorlib.dll", "System.dll" });
             cp.GenerateInMemory = true;
             CompilerResults cr = provider.CompileAssemblyFromSource(cp, code);
-            // Errors also holds warnings, so a warning alone rejects the code.
-            if (cr.Errors.Count > 0) {
+            // Errors also holds warnings; only a real error rejects the code.
+            if (cr.Errors.HasErrors) {
                 StringBuilder sb = new StringBuilder();
                 sb.AppendLine("VB compilation failed! Errors: ");
                 foreach (var err in cr.Errors)
