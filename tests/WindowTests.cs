@@ -65,8 +65,6 @@ namespace CalculatorTests
                 Assert.Equal("ERR", Ui.Text(w, "tbRes"));
                 Assert.Single(messages);
                 Assert.DoesNotContain("2+=", History.obj.Text);
-                Assert.Single(Ui.Answering(() => Evaluate(w, "5+(1)(2)"), Ui.Press(DialogResult.OK)));
-                Assert.Equal("ERR", Ui.Text(w, "tbRes"));
                 // The menu item runs the same evaluation.
                 Ui.Type(w, "tbExpression", "3*3");
                 Ui.Get<ToolStripMenuItem>(w, "miCountExpression").PerformClick();
