@@ -4,10 +4,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using int32long = System.Int32;
-using uint32 = System.UInt32;
-using int64 = System.Int64;
-using double64 = System.Double;
 
 namespace CalculatorGUI
 {
