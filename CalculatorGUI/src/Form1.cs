@@ -718,13 +718,13 @@ namespace CalculatorGUI
         /// <summary>
         /// "pi" goes in as two separate symbols, and the caret advances after each one.
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void bInsertPi_Click(object sender, EventArgs e)
         {
             InsertSymbol('p');
             InsertSymbol('i');
         }
 
-        private void button1_MouseHover(object sender, EventArgs e)
+        private void bInsertPi_MouseHover(object sender, EventArgs e)
         {
             sAbout.Text = RES.Get("Tooltips_InsertPi");
         }
@@ -1250,7 +1250,7 @@ namespace CalculatorGUI
         private Button bInsert0;
         private Button bInsertComma;
         private Panel pInsertExpr;
-        private Button button1;
+        private Button bInsertPi;
         private Button bInsertSymbE;
         private Button bInsertStdf;
         private Button bAbout;
@@ -1286,7 +1286,7 @@ namespace CalculatorGUI
         private ToolStripMenuItem miUnitCategories;
         private ToolStripMenuItem miInsertConstant;
         private ToolStripMenuItem miInsertFromMemory;
-        private ToolStripSeparator ккToolStripMenuItem;
+        private ToolStripSeparator toolStripSeparator5;
         private Button bMenu0;
         private ToolStripMenuItem miSaveWorkplace;
         private ToolStripMenuItem miLoadWorkplace;
@@ -1338,7 +1338,7 @@ namespace CalculatorGUI
             this.Menu1 = new ContextMenuStrip(this.components);
             this.miInsertMenu = new ToolStripMenuItem();
             this.miInsertFromMemory = new ToolStripMenuItem();
-            this.ккToolStripMenuItem = new ToolStripSeparator();
+            this.toolStripSeparator5 = new ToolStripSeparator();
             this.miPi1 = new ToolStripMenuItem();
             this.miE1 = new ToolStripMenuItem();
             this.toolStripSeparator4 = new ToolStripSeparator();
@@ -1376,7 +1376,7 @@ namespace CalculatorGUI
             this.bInsert7 = new Button();
             this.bInsert6 = new Button();
             this.bInsert5 = new Button();
-            this.button1 = new Button();
+            this.bInsertPi = new Button();
             this.bInsert4 = new Button();
             this.bInsert3 = new Button();
             this.bInsert2 = new Button();
@@ -1534,7 +1534,7 @@ namespace CalculatorGUI
             this.Menu1.Items.AddRange(new ToolStripItem[] {
             this.miInsertMenu,
             this.miInsertFromMemory,
-            this.ккToolStripMenuItem,
+            this.toolStripSeparator5,
             this.miPi1,
             this.miE1,
             this.toolStripSeparator4,
@@ -1559,10 +1559,10 @@ namespace CalculatorGUI
             this.miInsertFromMemory.Text = "Значение из памяти";
             this.miInsertFromMemory.Click += new EventHandler(this.miInsertFromMemory_Click);
             // 
-            // ккToolStripMenuItem
+            // toolStripSeparator5
             // 
-            this.ккToolStripMenuItem.Name = "ккToolStripMenuItem";
-            this.ккToolStripMenuItem.Size = new Size(272, 6);
+            this.toolStripSeparator5.Name = "toolStripSeparator5";
+            this.toolStripSeparator5.Size = new Size(272, 6);
             // 
             // miPi1
             // 
@@ -1863,7 +1863,7 @@ namespace CalculatorGUI
             this.pInsertSymbol.Controls.Add(this.bInsert7);
             this.pInsertSymbol.Controls.Add(this.bInsert6);
             this.pInsertSymbol.Controls.Add(this.bInsert5);
-            this.pInsertSymbol.Controls.Add(this.button1);
+            this.pInsertSymbol.Controls.Add(this.bInsertPi);
             this.pInsertSymbol.Controls.Add(this.bInsert4);
             this.pInsertSymbol.Controls.Add(this.bInsert3);
             this.pInsertSymbol.Controls.Add(this.bInsert2);
@@ -2044,23 +2044,23 @@ namespace CalculatorGUI
             this.bInsert5.UseVisualStyleBackColor = false;
             this.bInsert5.Click += new EventHandler(this.bInsert5_Click);
             // 
-            // button1
+            // bInsertPi
             // 
-            this.button1.BackColor = Color.White;
-            this.button1.Cursor = Cursors.Default;
-            this.button1.Font = new Font("Lucida Sans Unicode", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
-            this.button1.ForeColor = Color.Blue;
-            this.button1.ImageAlign = ContentAlignment.TopCenter;
-            this.button1.Location = new Point(328, 28);
-            this.button1.Margin = new Padding(4);
-            this.button1.Name = "button1";
-            this.button1.Size = new Size(43, 31);
-            this.button1.TabIndex = 44;
-            this.button1.Text = "π";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new EventHandler(this.button1_Click);
-            this.button1.MouseLeave += new EventHandler(this.bAdd_MouseLeave);
-            this.button1.MouseHover += new EventHandler(this.button1_MouseHover);
+            this.bInsertPi.BackColor = Color.White;
+            this.bInsertPi.Cursor = Cursors.Default;
+            this.bInsertPi.Font = new Font("Lucida Sans Unicode", 11.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(204)));
+            this.bInsertPi.ForeColor = Color.Blue;
+            this.bInsertPi.ImageAlign = ContentAlignment.TopCenter;
+            this.bInsertPi.Location = new Point(328, 28);
+            this.bInsertPi.Margin = new Padding(4);
+            this.bInsertPi.Name = "bInsertPi";
+            this.bInsertPi.Size = new Size(43, 31);
+            this.bInsertPi.TabIndex = 44;
+            this.bInsertPi.Text = "π";
+            this.bInsertPi.UseVisualStyleBackColor = false;
+            this.bInsertPi.Click += new EventHandler(this.bInsertPi_Click);
+            this.bInsertPi.MouseLeave += new EventHandler(this.bAdd_MouseLeave);
+            this.bInsertPi.MouseHover += new EventHandler(this.bInsertPi_MouseHover);
             // 
             // bInsert4
             // 
