@@ -145,11 +145,11 @@ namespace CalculatorTests
                 Ui.Type(f, "tbN", "2");
                 Ui.Click(f, "bSetFunc_Click");
                 Ui.Type(f, "tbX1", "1,5");
-                Ui.Click(f, "button1_Click");
+                Ui.Click(f, "bCalculate_Click");
                 Assert.Equal("2,25", Ui.Text(f, "tbY1"));
                 Assert.Equal("3", Ui.Text(f, "tbP"));
                 Ui.Type(f, "tbA", "4");
-                Ui.Click(f, "button2_Click");
+                Ui.Click(f, "bSolve_Click");
                 Assert.Equal(2, double.Parse(Ui.Text(f, "tbRoot")), 9);
                 Assert.Equal(2.25, Eval("interp(1,5)"), 9);
                 Assert.Equal(3, Eval("deriv(1,5)"), 9);

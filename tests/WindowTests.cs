@@ -428,7 +428,7 @@ namespace CalculatorTests
                     File.WriteAllText(list, "2+2 ; четыре" + Environment.NewLine + "1+(" + Environment.NewLine + "; заметка");
                     CalculateListForm f = new CalculateListForm();
                     f.Show();
-                    Ui.Answering(() => Ui.Click(f, "button1_Click"), Ui.File(list));
+                    Ui.Answering(() => Ui.Click(f, "bLoadText_Click"), Ui.File(list));
                     Ui.Click(f, "bCalculate_Click");
                     Assert.Equal(string.Format(RES.Get("Messages_FinishedProcessingList"), 2, 1), Ui.Text(f, "tbStatus"));
                     Assert.StartsWith("2+2=4;  четыре", Ui.Text(f, "tbExpressionList"));

@@ -108,7 +108,7 @@ namespace CalculatorGUI
 			bLoadText.TabIndex = 1;
 			bLoadText.Text = "Загрузить текст..";
 			bLoadText.UseVisualStyleBackColor = true;
-			bLoadText.Click += new System.EventHandler(this.button1_Click);
+			bLoadText.Click += new System.EventHandler(this.bLoadText_Click);
 			// 
 			// bSaveText
 			// 
@@ -152,7 +152,7 @@ namespace CalculatorGUI
 			bClose.TabIndex = 4;
 			bClose.Text = "Закрыть";
 			bClose.UseVisualStyleBackColor = true;
-			bClose.Click += new System.EventHandler(this.button5_Click);
+			bClose.Click += new System.EventHandler(this.bClose_Click);
 			// 
 			// labelStatus
 			// 
@@ -264,12 +264,12 @@ namespace CalculatorGUI
 			tbExpressionList.Text = "";
 		}
 
-		private void button5_Click(object sender, System.EventArgs e)
+		private void bClose_Click(object sender, System.EventArgs e)
 		{
 			this.Close ();
 		}
 
-		private void button1_Click(object sender, System.EventArgs e)
+		private void bLoadText_Click(object sender, System.EventArgs e)
 		{
 			try
 			{

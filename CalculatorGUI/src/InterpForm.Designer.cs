@@ -296,7 +296,7 @@ namespace CalculatorGUI
             this.bSolve.TabIndex = 27;
             this.bSolve.Text = "Решить";
             this.bSolve.UseVisualStyleBackColor = true;
-            this.bSolve.Click += new System.EventHandler(this.button2_Click);
+            this.bSolve.Click += new System.EventHandler(this.bSolve_Click);
             // 
             // bCalculate
             // 
@@ -306,7 +306,7 @@ namespace CalculatorGUI
             this.bCalculate.TabIndex = 26;
             this.bCalculate.Text = "Вычислить";
             this.bCalculate.UseVisualStyleBackColor = true;
-            this.bCalculate.Click += new System.EventHandler(this.button1_Click);
+            this.bCalculate.Click += new System.EventHandler(this.bCalculate_Click);
             // 
             // labelSolveEquation
             // 
@@ -425,7 +425,7 @@ namespace CalculatorGUI
             this.Name = "InterpForm";
             this.ShowIcon = false;
             this.Text = "Интерполяция";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.InterpForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gFunc)).EndInit();
             this.tabControl1.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);

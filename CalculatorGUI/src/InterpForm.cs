@@ -118,7 +118,7 @@ namespace CalculatorGUI
 
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void InterpForm_Load(object sender, EventArgs e)
         {
         }
 
@@ -133,12 +133,12 @@ namespace CalculatorGUI
             d2.Draw(e.Graphics, panel1.ClientRectangle);
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void bCalculate_Click(object sender, EventArgs e)
         {
             Run();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void bSolve_Click(object sender, EventArgs e)
         {
             try
             {

@@ -237,7 +237,7 @@ namespace CalculatorGUI
 			this.bClose.TabIndex = 14;
 			this.bClose.Text = "Закрыть";
 			this.bClose.UseVisualStyleBackColor = true;
-			this.bClose.Click += new System.EventHandler( this.button1_Click );
+			this.bClose.Click += new System.EventHandler( this.bClose_Click );
 			// 
 			// bSelect
 			// 
@@ -565,7 +565,7 @@ namespace CalculatorGUI
 		}
 
 
-		private void button1_Click(object sender, EventArgs e)
+		private void bClose_Click(object sender, EventArgs e)
 		{
 			this.Close();
 		}
