@@ -30,37 +30,37 @@ namespace CalculatorCoreModule
             BinaryWriter bw = new BinaryWriter(fs);
             int i; 
             // Записываем количество констант
-            bw.Write((int)Constants.Count);
+            bw.Write(Constants.Count);
             for (i = 0; i < Constants.Count; i++)
             {
                 // BinaryWriter.Write(string) throws on null, so every name, expr and descr written
                 // here must be non-null.
-                bw.Write((string)Constants[i].name);
-                bw.Write((double)Constants[i].value);
-                bw.Write((string)Constants[i].descr);
+                bw.Write(Constants[i].name);
+                bw.Write(Constants[i].value);
+                bw.Write(Constants[i].descr);
             }
             // Записываем количество пользовательских функций
-            bw.Write((int)UserFunctions.Count);
+            bw.Write(UserFunctions.Count);
             for (i = 0; i < UserFunctions.Count; i++)
             {
-                bw.Write((string)UserFunctions[i].name);
-                bw.Write((string)UserFunctions[i].expr);
+                bw.Write(UserFunctions[i].name);
+                bw.Write(UserFunctions[i].expr);
             }
             // Записываем количество категорий единиц измерения
-            bw.Write((int)UnitCats.Count);
+            bw.Write(UnitCats.Count);
             for (i = 0; i < UnitCats.Count; i++)
             {
-                bw.Write((string)UnitCats[i].name);
-                bw.Write((int)UnitCats[i].CatID);
+                bw.Write(UnitCats[i].name);
+                bw.Write(UnitCats[i].CatID);
             }
             // Записываем количество единиц измерения
-            bw.Write((int)Units.Count);
+            bw.Write(Units.Count);
             for (i = 0; i < Units.Count; i++)
             {
-                bw.Write((string)Units[i].name);
-                bw.Write((int)Units[i].CatID);
-                bw.Write((double)Units[i].value);
-                bw.Write((string)Units[i].descr);
+                bw.Write(Units[i].name);
+                bw.Write(Units[i].CatID);
+                bw.Write(Units[i].value);
+                bw.Write(Units[i].descr);
             }
             bw.Close();
             File.WriteAllBytes(f, fs.ToArray());

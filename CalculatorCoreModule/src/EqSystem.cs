@@ -35,9 +35,7 @@ namespace CalculatorCoreModule
         // Функции итерации
         public double f(Vector v)
         {
-            double x = v.x;
-            double y = v.y;
-            return Formula.CountFunction(func_f, x, y);
+            return Formula.CountFunction(func_f, v.x, v.y);
         }
         public double g(Vector v)
         {

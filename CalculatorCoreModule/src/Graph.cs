@@ -92,8 +92,7 @@ namespace CalculatorCoreModule
             {
                 if (((Line)E[i]).v1 == v1 && ((Line)E[i]).v2 == v2)
                 {
-                    Line l= ((Line)E[i]);
-                    return (l);
+                    return (Line)E[i];
                 }
             }
             // A missing edge returns a default Line with weight 0.
@@ -182,7 +181,7 @@ namespace CalculatorCoreModule
             Graph g = new Graph(n);
             for (int i = 0; i < E.Count; i++)
             {
-                sl.Add(((Line)E[i]).w, (Line)E[i]);
+                sl.Add(((Line)E[i]).w, E[i]);
             }
             // The new graph shares the same vertex array, not a copy.
             g.V = V;

@@ -20,7 +20,7 @@ namespace CalculatorCoreModule
             if (double.IsNaN(x)) x = 0;
             s = Math.Sign(x);
             x = Math.Abs(x);
-            if ((double)(x) < 0.5)
+            if (x < 0.5)
             {
                 xsq = x * x;
                 p = 0.0075477280334186319;
@@ -41,7 +41,7 @@ namespace CalculatorCoreModule
                 return Result;
             }
             // Beyond 10 erf equals ±1 to double precision.
-            if ((double)(x) >= 10)
+            if (x >= 10)
             {
                 Result = s;
                 return Result;
@@ -58,19 +58,19 @@ namespace CalculatorCoreModule
             double result = 0;
             double p = 0;
             double q = 0;
-            if ((double)(x) < 0)
+            if (x < 0)
             {
                 result = 2 - errorfunctionc(-x);
                 return result;
             }
             // Below 0.5 the complement is taken from erfunction, which uses its own series there,
             // so the two never recurse into each other.
-            if ((double)(x) < 0.5)
+            if (x < 0.5)
             {
                 result = 1 - errorfunction(x);
                 return result;
             }
-            if ((double)(x) >= 10)
+            if (x >= 10)
             {
                 result = 0;
                 return result;

@@ -60,12 +60,12 @@ namespace CalculatorGUI
                 // mX is the largest x and bX the smallest; both diagrams share these bounds and
                 // the y range so the points and the curve line up.
                 float mX = (float)Calculator.app.x.Max(), bX = (float)Calculator.app.x.Min();
-                d1=new Diagram((float)mX,(float)Calculator.app.y.Max(),DiagramStyle.POINTS);
-                d1.MinX =(float) bX;
+                d1=new Diagram(mX,(float)Calculator.app.y.Max(),DiagramStyle.POINTS);
+                d1.MinX = bX;
                 d1.MinY = (float)Calculator.app.y.Min();
                 for (i = 0; i < s; i++) d1.AddPoint((float)Calculator.app.x[i], (float)Calculator.app.y[i]);
-                d2=new Diagram((float)mX,(float)Calculator.app.y.Max(),DiagramStyle.POLYGON);
-                d2.MinX = (float)bX;
+                d2=new Diagram(mX,(float)Calculator.app.y.Max(),DiagramStyle.POLYGON);
+                d2.MinX = bX;
                 d2.MinY = (float)Calculator.app.y.Min();
                 // The curve is sampled every 0.05 in x across the data range, or in 200 steps over
                 // a wider one; for x from 0 to 1 that is about 21 points.
