@@ -9,7 +9,7 @@ namespace CalculatorGUI
 {
     public partial class ApproxForm : Form
     {
-        public Diagram d1, d2;
+        public Diagram pointsDiagram, curveDiagram;
         bool ready;
 
         public ApproxForm()
@@ -57,20 +57,20 @@ namespace CalculatorGUI
                 }else{
                     Calculator.app.GetLinear();
                 }
-                // mX is the largest x and bX the smallest; both diagrams share these bounds and
-                // the y range so the points and the curve line up.
-                float mX = (float)Calculator.app.x.Max(), bX = (float)Calculator.app.x.Min();
-                d1=new Diagram(mX,(float)Calculator.app.y.Max(),DiagramStyle.POINTS);
-                d1.MinX = bX;
-                d1.MinY = (float)Calculator.app.y.Min();
-                for (i = 0; i < s; i++) d1.AddPoint((float)Calculator.app.x[i], (float)Calculator.app.y[i]);
-                d2=new Diagram(mX,(float)Calculator.app.y.Max(),DiagramStyle.POLYGON);
-                d2.MinX = bX;
-                d2.MinY = (float)Calculator.app.y.Min();
+                // Both diagrams share the x bounds and the y range so the points and the curve line
+                // up.
+                float maxX = (float)Calculator.app.x.Max(), minX = (float)Calculator.app.x.Min();
+                pointsDiagram=new Diagram(maxX,(float)Calculator.app.y.Max(),DiagramStyle.POINTS);
+                pointsDiagram.MinX = minX;
+                pointsDiagram.MinY = (float)Calculator.app.y.Min();
+                for (i = 0; i < s; i++) pointsDiagram.AddPoint((float)Calculator.app.x[i], (float)Calculator.app.y[i]);
+                curveDiagram=new Diagram(maxX,(float)Calculator.app.y.Max(),DiagramStyle.POLYGON);
+                curveDiagram.MinX = minX;
+                curveDiagram.MinY = (float)Calculator.app.y.Min();
                 // The curve is sampled every 0.05 in x across the data range, or in 200 steps over
                 // a wider one; for x from 0 to 1 that is about 21 points.
-                for (double X=bX; X<=mX; X+=Math.Max((mX-bX)/200.0, 0.05)) d2.AddPoint((float)X,(float)Calculator.app.Value(X));
-                d2.CurrentPen = new Pen(Color.Red);
+                for (double X=minX; X<=maxX; X+=Math.Max((maxX-minX)/200.0, 0.05)) curveDiagram.AddPoint((float)X,(float)Calculator.app.Value(X));
+                curveDiagram.CurrentPen = new Pen(Color.Red);
                 Invalidate();  
                 panel1.Invalidate();         
                 panel1.Update();
@@ -97,8 +97,8 @@ namespace CalculatorGUI
                 // digits.
                 tbEr.Text = Math.Round(Calculator.app.er, 6).ToString("G7");
                 tbKoeff.Text = Math.Round(Calculator.app.k, 6).ToString("G7");
-                // ready becomes true only after d1 and d2 are both built, so panel1_Paint never
-                // draws before a fit has succeeded.
+                // ready becomes true only after pointsDiagram and curveDiagram are both built, so
+                // panel1_Paint never draws before a fit has succeeded.
                 ready=true;
                 panel1.Invalidate();         
                 panel1.Update();
@@ -133,11 +133,11 @@ namespace CalculatorGUI
         }
         private void panel1_Paint(object sender, PaintEventArgs e)
         {            
-            // Until the first successful SetData, d1 and d2 are unassigned, so painting is
-            // skipped.
+            // Until the first successful SetData, pointsDiagram and curveDiagram are unassigned, so
+            // painting is skipped.
             if (!ready) { return; }
-            d1.Draw(e.Graphics, panel1.ClientRectangle);
-            d2.Draw(e.Graphics, panel1.ClientRectangle);
+            pointsDiagram.Draw(e.Graphics, panel1.ClientRectangle);
+            curveDiagram.Draw(e.Graphics, panel1.ClientRectangle);
         }
 
         private void bClear_Click(object sender, EventArgs e)

@@ -9,9 +9,9 @@ namespace CalculatorGUI
     public partial class InterpForm : Form
     {
         bool ready;
-        public Inter it2;
-        public Diagram d1;
-        public Diagram d2;
+        public Inter inverse;
+        public Diagram pointsDiagram;
+        public Diagram curveDiagram;
 
         int n;
 
@@ -46,28 +46,28 @@ namespace CalculatorGUI
                 Calculator.InterpN = n;
                 // The diagrams use the extremes of the data points as axis bounds. The fitted
                 // curve between points may go outside them.
-                float m1 = (float)Calculator.it.x.Max();
-                float m2 = (float)Calculator.it.x.Min();
-                float m3 = (float)Calculator.it.y.Max();
-                float m4 = (float)Calculator.it.y.Min();
-                d1 = new Diagram(m1, m3, DiagramStyle.POINTS);
-                d1.CurrentPen = new System.Drawing.Pen(System.Drawing.Color.Black);
-                d1.MinX = m2;
-                d1.MinY = m4;
-                d2 = new Diagram(m1, m3, DiagramStyle.POLYGON);
-                d2.CurrentPen = new System.Drawing.Pen(System.Drawing.Color.Red);
-                d2.MinX = m2;
-                d2.MinY = m4;
+                float maxX = (float)Calculator.it.x.Max();
+                float minX = (float)Calculator.it.x.Min();
+                float maxY = (float)Calculator.it.y.Max();
+                float minY = (float)Calculator.it.y.Min();
+                pointsDiagram = new Diagram(maxX, maxY, DiagramStyle.POINTS);
+                pointsDiagram.CurrentPen = new System.Drawing.Pen(System.Drawing.Color.Black);
+                pointsDiagram.MinX = minX;
+                pointsDiagram.MinY = minY;
+                curveDiagram = new Diagram(maxX, maxY, DiagramStyle.POLYGON);
+                curveDiagram.CurrentPen = new System.Drawing.Pen(System.Drawing.Color.Red);
+                curveDiagram.MinX = minX;
+                curveDiagram.MinY = minY;
                 for (int i = 0; i < N; i++)
                 {
-                    d1.AddPoint((float)Calculator.it.x[i], (float)Calculator.it.y[i]);
+                    pointsDiagram.AddPoint((float)Calculator.it.x[i], (float)Calculator.it.y[i]);
                 }
                 // The curve is sampled every 0.05 in x, or in 200 steps over a wider range: x from
                 // 0 to 10 gives 200 samples, and so does x from 0 to 1000000.
-                double jstep = Math.Max((m1 - m2) / 200.0, 0.05);
-                for (double j = m2; j < m1; j += jstep)
+                double jstep = Math.Max((maxX - minX) / 200.0, 0.05);
+                for (double j = minX; j < maxX; j += jstep)
                 {
-                    d2.AddPoint((float)j, (float)Calculator.it.Interpol(j, n));
+                    curveDiagram.AddPoint((float)j, (float)Calculator.it.Interpol(j, n));
                 }
                 // The flag is set last, so painting and the second tab only use data that loaded
                 // completely.
@@ -129,8 +129,8 @@ namespace CalculatorGUI
             // Calculator.it is shared, so it is checked here as well as the ready flag.
             if (Calculator.it == null)
                 return;
-            d1.Draw(e.Graphics, panel1.ClientRectangle);
-            d2.Draw(e.Graphics, panel1.ClientRectangle);
+            pointsDiagram.Draw(e.Graphics, panel1.ClientRectangle);
+            curveDiagram.Draw(e.Graphics, panel1.ClientRectangle);
         }
 
         private void bCalculate_Click(object sender, EventArgs e)
@@ -153,7 +153,7 @@ namespace CalculatorGUI
                 // same limit.
                 if (Calculator.it.CountPoints < 4)
                     return;
-                it2 = new Inter(4);
+                inverse = new Inter(4);
                 // Each pair of consecutive y values is checked as a bracket around the target. The
                 // last bracket that matches sets K, and the check assumes y rises between those
                 // points.
@@ -169,16 +169,16 @@ namespace CalculatorGUI
                 {
                     for (int i = 0; i < 4; i++)
                     {
-                        it2.y[i] = Calculator.it.x[i];
-                        it2.x[i] = Calculator.it.y[i];
+                        inverse.y[i] = Calculator.it.x[i];
+                        inverse.x[i] = Calculator.it.y[i];
                     }
                 }
                 else if (K >= Calculator.it.CountPoints - 2)
                 {
                     for (int i = 0; i < 4; i++)
                     {
-                        it2.y[i] = Calculator.it.x[Calculator.it.CountPoints - 4 + i];
-                        it2.x[i] = Calculator.it.y[Calculator.it.CountPoints - 4 + i];
+                        inverse.y[i] = Calculator.it.x[Calculator.it.CountPoints - 4 + i];
+                        inverse.x[i] = Calculator.it.y[Calculator.it.CountPoints - 4 + i];
                     }
                 }
                 else
@@ -187,13 +187,13 @@ namespace CalculatorGUI
                     // the middle of the four.
                     for (int i = -1; i <= 2; i++)
                     {
-                        it2.y[i+1] = Calculator.it.x[K + i];
-                        it2.x[i+1] = Calculator.it.y[K + i];
+                        inverse.y[i+1] = Calculator.it.x[K + i];
+                        inverse.x[i+1] = Calculator.it.y[K + i];
                     }
                 }
 
                 // Degree 2 is passed even though four swapped points are loaded.
-                y = it2.Interpol(x, 2);
+                y = inverse.Interpol(x, 2);
                 this.tbRoot.Text = y.ToString();
 
             }
