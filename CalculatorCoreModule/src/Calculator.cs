@@ -404,7 +404,7 @@ namespace CalculatorCoreModule
             History.obj.AddCommentLine("Вычисление списка выражений");
             count = 0;
             errors = 0;
-            for (i = 0; i < (expr.Count<string>()); i++)
+            for (i = 0; i < expr.Length; i++)
             {
                 k = 0;
                 f = "";

@@ -320,11 +320,9 @@ namespace CalculatorCoreModule
 			start.sign = '0';
 			start.type = ElementType.OPERATOR;
 
-			string temp = string.Copy(str);
-
-            for (i = 0; i < temp.Length; i++)
+            for (i = 0; i < str.Length; i++)
             {
-                c = temp[i];
+                c = str[i];
                 // Unlike ParseString, a space can also start an operand here.
                 if ((Char.IsLetter(c) || Char.IsDigit(c) || c == '(' || c == ' '))
                 {
@@ -486,11 +484,9 @@ namespace CalculatorCoreModule
 			start.sign = '0';
 			start.type = ElementType.OPERATOR;
 
-			string temp=string.Copy(str);
-
-            for (i = 0; i < temp.Length; i++)
+            for (i = 0; i < str.Length; i++)
             {
-                c = temp[i];
+                c = str[i];
                 if ((Char.IsLetter(c) || Char.IsDigit(c) || c == '('))
                 {
                     if ((et == Expression.NONE) && (fAllowF == false))
@@ -513,7 +509,7 @@ namespace CalculatorCoreModule
                     if (c == '-')
                     {
                         //возможно, это знак числа
-                        if (((temp[i - 1] == 'E') || (temp[i - 1] == 'e')) && i > 1 && Char.IsDigit(temp[i - 2]))
+                        if (((str[i - 1] == 'E') || (str[i - 1] == 'e')) && i > 1 && Char.IsDigit(str[i - 2]))
                         {
                             //да, знак
                             s += c;
@@ -670,11 +666,9 @@ namespace CalculatorCoreModule
 			start.sign = '0';
 			start.type = ElementType.OPERATOR;
 
-			string temp=string.Copy(str);
-
-            for (i = 0; i < temp.Length; i++)
+            for (i = 0; i < str.Length; i++)
             {
-                c = temp[i];
+                c = str[i];
                 if ((Char.IsLetter(c) || Char.IsDigit(c) || c == '(' || c == ' '))
                 {
                     if ((et == Expression.NONE) && (fAllowF == false))
@@ -695,7 +689,7 @@ namespace CalculatorCoreModule
                     if (c == '-')
                     {
                         //возможно, это знак числа
-                        if (temp[i - 1] == 'E')
+                        if (str[i - 1] == 'E')
                         {
                             //да, знак
                             s += c;
